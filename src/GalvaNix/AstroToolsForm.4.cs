@@ -1,0 +1,15 @@
+using System.Net.Sockets;
+using System.Text; //For ASCII encode/decode.
+using System.Windows.Forms;
+using System.Timers;
+
+using ASCOM.DriverAccess;
+
+using asleep.au;
+
+namespace GalvaNix
+{
+  public partial class AstroToolsForm : Form
+	{
+	}
+}
