@@ -18,7 +18,11 @@ namespace AJTDefinitions
             /// view.
             /// </summary>
             Bulb_SIS = 3,
-            Bulb_SEQ = 4
+            Bulb_SEQ = 4,
+            /// <summary>
+            /// The form is being built and its settings restored; no camera is connected yet.
+            /// </summary>
+            Initializing = 5
         }
         public enum autoFocusDirection : uint
         {
@@ -45,7 +49,11 @@ namespace AJTDefinitions
             polePos3 = 3,
             mountPos1 = 4,
             mountPos2 = 5,
-            mountPos3 = 6
+            mountPos3 = 6,
+            /// <summary>
+            /// The starting value for a site on the northern hemisphere: no measurement running.
+            /// </summary>
+            North = None
         }
 
         /// <summary>
@@ -57,7 +65,31 @@ namespace AJTDefinitions
             None = 0,
             Orientation = 1,
             FocalLength = 2,
-            Both = 3
+            Both = 3,
+            /// <summary>
+            /// The starting value: nothing is measured until the user asks for it from the menu.
+            /// </summary>
+            FocLegacyUsingDeclination = None
+        }
+
+        /// <summary>
+        /// The focus display modes, in the order of the display combo box (Default, Focus finder,
+        /// Swap, Color).
+        /// </summary>
+        public enum FocusDisplayMode : int
+        {
+            Normal = 0,
+            NormalColor = 1,
+            Large = 2,
+            LargeColor = 3
+        }
+
+        /// <summary>
+        /// Tv code the camera reports for a bulb exposure (EDSDKDefs.TvDefs.Tv_Bulb).
+        /// </summary>
+        public enum CustomModes : uint
+        {
+            Bulb = 0x0C
         }
 
         public enum FocusColorEnum : uint

@@ -12,7 +12,7 @@ using System.Drawing.Drawing2D;
 using GalvaNix;
 using EDSDKLib;
 using static EDSDKLib.EDSDK;
-using GARRADORDefinitions;
+using AJTDefinitions;
 
 namespace FenlaZo
 {
@@ -20,7 +20,7 @@ namespace FenlaZo
     {
 
         private AJTASCOM.AscomClass ascom = new AJTASCOM.AscomClass();
-        private GARRADORDefinitions.GARRADORDefs.objectSearchRegion searchRegion = new GARRADORDefinitions.GARRADORDefs.objectSearchRegion();
+        private AJTDefinitions.AJTDefs.objectSearchRegion searchRegion = new AJTDefinitions.AJTDefs.objectSearchRegion();
         private int _offsetRA = 0;
         private int _offsetDEC = 0;
 
@@ -48,7 +48,7 @@ namespace FenlaZo
             }
         }
 
-        GARRADORDefinitions.objectElement polaris = new GARRADORDefinitions.objectElement("Polaris", 2.530277778, 89.26416667);
+        AJTDefinitions.objectElement polaris = new AJTDefinitions.objectElement("Polaris", 2.530277778, 89.26416667);
         System.Drawing.Point northPole = new System.Drawing.Point();
         System.Drawing.Point mountPole = new System.Drawing.Point();
         private int offsetDec;
@@ -57,15 +57,15 @@ namespace FenlaZo
         System.Drawing.SolidBrush gridBrush = new System.Drawing.SolidBrush(Color.FromArgb(80, Color.Yellow));
 
         GalvaNix.ObjectCatalog objectCatalog = new GalvaNix.ObjectCatalog();
-        List<GARRADORDefinitions.objectElement> objectList;
+        List<AJTDefinitions.objectElement> objectList;
 
         public DisplayInfoClass()
         {
         }
 
-        public void DrawCoordinatesInImage(Image img, GARRADORDefinitions.FieldOfView fovInfos, GARRADORDefinitions.AscomInfos ascomInfos, MIRERO.GARRADOR_InformationStruct information,
+        public void DrawCoordinatesInImage(Image img, AJTDefinitions.FieldOfView fovInfos, AJTDefinitions.AscomInfos ascomInfos, MIRERO.GARRADOR_InformationStruct information,
             float rotateAngle, bool coordinates, bool coordinatesGrid, bool objects,
-            GARRADORDefinitions.objectElement positionMarker, Point polarisMarker1, Point polarisMarker2, Point calcMarker1, Point calcMarker2, Icon pin,
+            AJTDefinitions.objectElement positionMarker, Point polarisMarker1, Point polarisMarker2, Point calcMarker1, Point calcMarker2, Icon pin,
             bool infos, int magObjects, int magStars, int cooWidth, int cooHeight, int fontSize,
             double imgRatio, double ratio, bool div15,
             EdsSize coordinateSystem, Color gridCol, float gridWidth, int gridTransp,
@@ -130,7 +130,7 @@ namespace FenlaZo
         /// A marker counts as unset when its X is 0, so a real point at X 0 is never drawn. The
         /// pole is computed only once marker 3 exists, and it also uses markers 1 and 2 as given.
         /// </summary>
-        public void DrawPoleAlign(Image img, GARRADORDefinitions.FieldOfView fovInfos, GARRADORDefinitions.AscomInfos ascomInfos,
+        public void DrawPoleAlign(Image img, AJTDefinitions.FieldOfView fovInfos, AJTDefinitions.AscomInfos ascomInfos,
             float rotateAngle, Point polarisMarker1, Point polarisMarker2, Point polarisMarker3,
            int cooWidth, int fontSize, double ratio, Point imgPos)
         {
@@ -156,7 +156,7 @@ namespace FenlaZo
         /// The North Pole block runs before the Mount block on purpose. DrawPoleMount's corrector
         /// uses northPole, which DrawPoleNorth sets.
         /// </summary>
-        public void DrawPoleAlign(Image img, GARRADORDefinitions.FieldOfView fovInfos, GARRADORDefinitions.AscomInfos ascomInfos,
+        public void DrawPoleAlign(Image img, AJTDefinitions.FieldOfView fovInfos, AJTDefinitions.AscomInfos ascomInfos,
             float rotateAngle, Point polarisMarker1, Point polarisMarker2, Point polarisMarker3,
            Point mountPolarisMarker1, Point mountPolarisMarker2, Point mountPolarisMarker3,
            int cooWidth, int fontSize, double ratio, Point imgPos)
@@ -196,7 +196,7 @@ namespace FenlaZo
             }
         }
 
-        public void DrawCoordinates(Graphics g, GARRADORDefinitions.FieldOfView fovInfos, GARRADORDefinitions.AscomInfos ascomInfos,
+        public void DrawCoordinates(Graphics g, AJTDefinitions.FieldOfView fovInfos, AJTDefinitions.AscomInfos ascomInfos,
             float rotateAngle, int width, int height, int fontSize)
         {
             int lastY;
@@ -227,7 +227,7 @@ namespace FenlaZo
         /// fontSize + 2 pixels, so empty fields leave no gaps. Labels are padded to 14 characters
         /// to line up in the monospaced font.
         /// </summary>
-        public void DrawInfos(Graphics g, MIRERO.GARRADOR_InformationStruct information, GARRADORDefinitions.AscomInfos ascomInfos,
+        public void DrawInfos(Graphics g, MIRERO.GARRADOR_InformationStruct information, AJTDefinitions.AscomInfos ascomInfos,
             int width, int height, int fontSize)
         {
             int fontAdd = fontSize + 2;
@@ -299,7 +299,7 @@ namespace FenlaZo
         /// 1 / (arcsec per pixel * cooWidth / imgWidth). Example: 2 arcsec/pixel with cooWidth
         /// equal to imgWidth gives 0.5 pixels per arcsecond.
         /// </summary>
-        private void DrawMinutesRADec(Graphics g, GARRADORDefinitions.FieldOfView fovInfos, GARRADORDefinitions.AscomInfos ascomInfos,
+        private void DrawMinutesRADec(Graphics g, AJTDefinitions.FieldOfView fovInfos, AJTDefinitions.AscomInfos ascomInfos,
             int imgWidth, int imgHeight, int cooWidth, int cooHeight, int fontSize)
         {
             int x = imgWidth / 2;
@@ -502,7 +502,7 @@ namespace FenlaZo
         /// centre. The FoV band picks the tick spacing. An interval of 10000 or 1000 minutes never
         /// divides the counter before it wraps at 3600, so it turns that tier off.
         /// </summary>
-        public void DrawMeasuringCrossHair(Image img, GARRADORDefinitions.FieldOfView fovInfos, float rotateAngle, int cooWidth, int cooHeight)
+        public void DrawMeasuringCrossHair(Image img, AJTDefinitions.FieldOfView fovInfos, float rotateAngle, int cooWidth, int cooHeight)
         {
             int x = img.Width / 2;
             int y = img.Height / 2;
@@ -795,7 +795,7 @@ namespace FenlaZo
         /// failing object list just leaves no objects drawn.
         /// </summary>
         public void DrawObjects(Image img, 
-            GARRADORDefinitions.GARRADORDefs.objectSearchRegion searchRegion, GARRADORDefinitions.FieldOfView fovInfos, GARRADORDefinitions.AscomInfos centerPosTelescope,
+            AJTDefinitions.AJTDefs.objectSearchRegion searchRegion, AJTDefinitions.FieldOfView fovInfos, AJTDefinitions.AscomInfos centerPosTelescope,
             float rotateAngle, int cooWidth, int fontSize, EdsSize coordinateSystem, bool coordinates,
             bool show_Messier, bool show_NGCIC, bool show_Star, bool show_UserDefined)
         {
@@ -808,18 +808,18 @@ namespace FenlaZo
 
             string name;
             double dist_From_Origin;
-            GARRADORDefinitions.AscomInfos ai_Object = new GARRADORDefinitions.AscomInfos();
+            AJTDefinitions.AscomInfos ai_Object = new AJTDefinitions.AscomInfos();
             int flipOffset = 0;
             try
             {
                 objectList = objectCatalog.GetObjects(searchRegion);
 
-                foreach (GARRADORDefinitions.objectElement oe in objectList)
+                foreach (AJTDefinitions.objectElement oe in objectList)
                 {
-                    if ((show_Messier && oe.catalog == GARRADORDefinitions.GARRADORDefs.catalogs.ME) ||
-                       (show_NGCIC && (oe.catalog == GARRADORDefinitions.GARRADORDefs.catalogs.NG || oe.catalog == GARRADORDefinitions.GARRADORDefs.catalogs.IC)) ||
-                       (show_Star && oe.catalog == GARRADORDefinitions.GARRADORDefs.catalogs.ST) ||
-                       (show_UserDefined && oe.catalog == GARRADORDefinitions.GARRADORDefs.catalogs.CO))
+                    if ((show_Messier && oe.catalog == AJTDefinitions.AJTDefs.catalogs.ME) ||
+                       (show_NGCIC && (oe.catalog == AJTDefinitions.AJTDefs.catalogs.NG || oe.catalog == AJTDefinitions.AJTDefs.catalogs.IC)) ||
+                       (show_Star && oe.catalog == AJTDefinitions.AJTDefs.catalogs.ST) ||
+                       (show_UserDefined && oe.catalog == AJTDefinitions.AJTDefs.catalogs.CO))
                     {
 
 
@@ -839,35 +839,35 @@ namespace FenlaZo
 
                         switch (oe.catalog)
                         {
-                            case GARRADORDefinitions.GARRADORDefs.catalogs.CO:
+                            case AJTDefinitions.AJTDefs.catalogs.CO:
                                 Helper.HelperClass.Draw_Co(g, Color.Purple, new Point(objX, objY));
                                 g.DrawString(name, new Font("Courier New", fontSize), new SolidBrush(Color.Purple), new Point(objX + 1, objY - 2 * fontSize));
                                 break;
 
-                            case GARRADORDefinitions.GARRADORDefs.catalogs.ST:
+                            case AJTDefinitions.AJTDefs.catalogs.ST:
                                 Helper.HelperClass.Draw_Star(g, new Pen(Color.Green, (fontSize / 10) + 1), new Point(objX, objY), fontSize);
                                 g.DrawString(name, new Font("Courier New", fontSize), new SolidBrush(Color.Green), new Point(objX + 8, objY - 2 * fontSize));
 
                                 break;
 
-                            case GARRADORDefinitions.GARRADORDefs.catalogs.ME:
+                            case AJTDefinitions.AJTDefs.catalogs.ME:
                                 Helper.HelperClass.Draw_Messier(g, new Pen(Color.Gold, (fontSize / 10) + 1), new Point(objX, objY), fontSize);
                                 g.DrawString(name, new Font("Courier New", fontSize), new SolidBrush(Color.Gold), new Point(objX + 8, objY - 2 * fontSize));
                                 break;
 
-                            case GARRADORDefinitions.GARRADORDefs.catalogs.NG:
+                            case AJTDefinitions.AJTDefs.catalogs.NG:
                                 Helper.HelperClass.Draw_NGC(g, new Pen(Color.HotPink, (fontSize / 10) + 1), new Point(objX, objY), fontSize);
                                 g.DrawString(name, new Font("Courier New", fontSize), new SolidBrush(Color.HotPink), new Point(objX + 8, objY - 2 * fontSize));
                                 break;
 
-                            case GARRADORDefinitions.GARRADORDefs.catalogs.IC:
+                            case AJTDefinitions.AJTDefs.catalogs.IC:
                                 Helper.HelperClass.Draw_IC(g, new Pen(Color.DeepSkyBlue, (fontSize / 10) + 1), new Point(objX, objY), fontSize);
                                 g.DrawString(name, new Font("Courier New", fontSize), new SolidBrush(Color.DeepSkyBlue), new Point(objX + 8, objY - 2 * fontSize));
                                 break;
 
                             // SA objects are drawn whenever they are in the list, because the
                             // show_ filter above has no SA case.
-                            case GARRADORDefinitions.GARRADORDefs.catalogs.SA:
+                            case AJTDefinitions.AJTDefs.catalogs.SA:
                                 Helper.HelperClass.Draw_NGC(g, new Pen(Color.DeepSkyBlue, (fontSize / 10) + 1), new Point(objX, objY), fontSize);
                                 g.DrawString(name, new Font("Courier New", fontSize), new SolidBrush(Color.DeepSkyBlue), new Point(objX + 8, objY - 2 * fontSize));
                                 break;
@@ -887,7 +887,7 @@ namespace FenlaZo
         /// Draws a single marker at a sky position using the same projection as DrawObjects.
         /// offsetRA and offsetDEC are not applied, so it can differ from shifted catalogue objects.
         /// </summary>
-        public void DrawMarker(objectElement marker, Icon pin, Image img, GARRADORDefinitions.GARRADORDefs.objectSearchRegion searchRegion, GARRADORDefinitions.FieldOfView fovInfos, GARRADORDefinitions.AscomInfos ascomInfos,
+        public void DrawMarker(objectElement marker, Icon pin, Image img, AJTDefinitions.AJTDefs.objectSearchRegion searchRegion, AJTDefinitions.FieldOfView fovInfos, AJTDefinitions.AscomInfos ascomInfos,
             float rotateAngle, int cooWidth, int cooHeight, int fontSize, bool div15, EdsSize coordinateSystem)
         {
             int x = img.Width / 2;
@@ -897,7 +897,7 @@ namespace FenlaZo
             Graphics g = Graphics.FromImage(img);
 
             double dist_From_Origin;
-            GARRADORDefinitions.AscomInfos ai_Object = new GARRADORDefinitions.AscomInfos();
+            AJTDefinitions.AscomInfos ai_Object = new AJTDefinitions.AscomInfos();
             objectElement markerObj = marker;
             int flipOffset = 0;
             try
@@ -999,7 +999,7 @@ namespace FenlaZo
         /// RA term is always 0. It also stores the result in northPole.
         /// </summary>
         public void DrawPole(Image img, Point marker, double ratio, 
-            GARRADORDefinitions.FieldOfView fovInfos, GARRADORDefinitions.AscomInfos centerPosTelescope, float rotateAngle, int cooWidth, int fontSize,
+            AJTDefinitions.FieldOfView fovInfos, AJTDefinitions.AscomInfos centerPosTelescope, float rotateAngle, int cooWidth, int fontSize,
             Point imgPos)
         {
             double ratioReal = 1 / (fovInfos.ResolutionPerPixelDouble * ratio);
@@ -1051,7 +1051,7 @@ namespace FenlaZo
         /// and the corrector.
         /// </summary>
         public void DrawPoleMount(Image img, Point marker1, Point marker2, Point marker3, double ratio, 
-            GARRADORDefinitions.FieldOfView fovInfos, GARRADORDefinitions.AscomInfos centerPosTelescope, float rotateAngle, int cooWidth, int fontSize,
+            AJTDefinitions.FieldOfView fovInfos, AJTDefinitions.AscomInfos centerPosTelescope, float rotateAngle, int cooWidth, int fontSize,
             Point imgPos)
         {
             double ratioReal = 1 / (fovInfos.ResolutionPerPixelDouble * ratio);
@@ -1076,7 +1076,7 @@ namespace FenlaZo
         /// DrawCorrector later reads this field.
         /// </summary>
         public void DrawPoleNorth(Image img, Point marker1, Point marker2, Point marker3, double ratio, 
-            GARRADORDefinitions.FieldOfView fovInfos, GARRADORDefinitions.AscomInfos centerPosTelescope, float rotateAngle, int cooWidth, int fontSize,
+            AJTDefinitions.FieldOfView fovInfos, AJTDefinitions.AscomInfos centerPosTelescope, float rotateAngle, int cooWidth, int fontSize,
             Point imgPos)
         {
             double ratioReal = 1 / (fovInfos.ResolutionPerPixelDouble * ratio);
@@ -1099,7 +1099,7 @@ namespace FenlaZo
         /// ratio conversion.
         /// </summary>
         public void DrawPole(Image img, Point marker, Point pole, double ratio, double radius, 
-            GARRADORDefinitions.FieldOfView fovInfos, int fontSize, Point imgPos, string polename, Color col)
+            AJTDefinitions.FieldOfView fovInfos, int fontSize, Point imgPos, string polename, Color col)
         {
             Graphics g = Graphics.FromImage(img);
 
@@ -1126,7 +1126,7 @@ namespace FenlaZo
         /// Otherwise northPole is stale or (0,0).
         /// </summary>
         public void DrawCorrector(Image img, Point marker, double ratio, 
-            GARRADORDefinitions.FieldOfView fovInfos, int fontSize, Point imgPos)
+            AJTDefinitions.FieldOfView fovInfos, int fontSize, Point imgPos)
         {
             Point p;
 
@@ -1164,8 +1164,8 @@ namespace FenlaZo
         /// result is in image pixels, with imgPos and ratio removed, so it can be drawn directly.
         /// </summary>
         public void CalculatePole(Point marker1, Point marker2, Point marker3, double ratio,
-            GARRADORDefinitions.FieldOfView fovInfos, double distance, out Point pos, out double radius,
-            GARRADORDefinitions.AscomInfos centerPosTelescope, Point imgPos)
+            AJTDefinitions.FieldOfView fovInfos, double distance, out Point pos, out double radius,
+            AJTDefinitions.AscomInfos centerPosTelescope, Point imgPos)
         {
             double deltaRA, deltaDec;
             int quad2 = 0;
@@ -1313,7 +1313,7 @@ namespace FenlaZo
         /// box touches either pole, the full RA range 0 to 24 is used because every hour meets
         /// there. RA values below 0 or above 24 are not wrapped.
         /// </summary>
-        private void calculateSearchRegion(out GARRADORDefinitions.GARRADORDefs.objectSearchRegion searchRegion, GARRADORDefinitions.AscomInfos ascomInfos, GARRADORDefinitions.FieldOfView fovInfos)
+        private void calculateSearchRegion(out AJTDefinitions.AJTDefs.objectSearchRegion searchRegion, AJTDefinitions.AscomInfos ascomInfos, AJTDefinitions.FieldOfView fovInfos)
         {
             double decHigh = ascomInfos.dec + (fovInfos.FovRectDouble / 1.5);
             double decLow = ascomInfos.dec - (fovInfos.FovRectDouble / 1.5);
@@ -1334,7 +1334,7 @@ namespace FenlaZo
             searchRegion.decLow = decLow;
         }
 
-        public void DrawPolarisMeasureMarker(Image img, GARRADORDefinitions.FieldOfView fovInfos, GARRADORDefinitions.AscomInfos ascomInfos,
+        public void DrawPolarisMeasureMarker(Image img, AJTDefinitions.FieldOfView fovInfos, AJTDefinitions.AscomInfos ascomInfos,
            float rotateAngle, Point polarisMarker1, Point polarisMarker2, Point polarisMarker3,
            int cooWidth, int fontSize, double ratio, Point imgPos)
         {
@@ -1358,7 +1358,7 @@ namespace FenlaZo
         /// Draws the RA/DEC grid as projected curves. RA hours run from 7 hours below to 6 hours
         /// above the centre, so the range stays fixed regardless of FoV.
         /// </summary>
-        public void DrawCoordinateGrid(Image img, GARRADORDefinitions.GARRADORDefs.objectSearchRegion searchRegion, GARRADORDefinitions.FieldOfView fovInfos, GARRADORDefinitions.AscomInfos centerPosTelescope,
+        public void DrawCoordinateGrid(Image img, AJTDefinitions.AJTDefs.objectSearchRegion searchRegion, AJTDefinitions.FieldOfView fovInfos, AJTDefinitions.AscomInfos centerPosTelescope,
            float rotateAngle, int cooWidth, int fontSize, EdsSize coordinateSystem,
            Color gridCol, float gridWidth, int gridTransp)
         {
@@ -1469,11 +1469,11 @@ namespace FenlaZo
         /// not defeat the % test. Each point is labelled except at ±90.
         /// </summary>
         private void drawLongitude(Graphics g, double stepSize, double checkValue, bool draw, double checkHourMin, double checkHourMax,
-          double decMax, double decMin, double ratio, double resolutionPerPixel, GARRADORDefinitions.AscomInfos centerPosTelescope,
+          double decMax, double decMin, double ratio, double resolutionPerPixel, AJTDefinitions.AscomInfos centerPosTelescope,
           float rotateAngle, EdsSize coordinateSystem, int flipOffset, int centerX, int centerY, Pen pen,
           int fontSize, bool flipped)
         {
-            GARRADORDefinitions.AscomInfos ri_Object = new GARRADORDefinitions.AscomInfos();
+            AJTDefinitions.AscomInfos ri_Object = new AJTDefinitions.AscomInfos();
             double hour, dec;
             int x, y;
             int countPoints;
@@ -1521,11 +1521,11 @@ namespace FenlaZo
         /// plus a multiple of 3, as for DEC.
         /// </summary>
         private void drawLatitude(Graphics g, double stepSize, double checkValue, bool draw, double checkHourMin, double checkHourMax,
-            double decMax, double decMin, double ratio, double resolutionPerPixel, GARRADORDefinitions.AscomInfos centerPosTelescope,
+            double decMax, double decMin, double ratio, double resolutionPerPixel, AJTDefinitions.AscomInfos centerPosTelescope,
             float rotateAngle, EdsSize coordinateSystem, int flipOffset, int centerX, int centerY, Pen pen,
             int fontSize, bool flipped)
         {
-            GARRADORDefinitions.AscomInfos ascomInfos = new GARRADORDefinitions.AscomInfos();
+            AJTDefinitions.AscomInfos ascomInfos = new AJTDefinitions.AscomInfos();
             int x, y;
             double hour;
             double dist_From_Origin;

@@ -1,4 +1,4 @@
-using GARRADORDefinitions;
+using AJTDefinitions;
 using Helper;
 using System;
 using System.Drawing;
@@ -326,7 +326,7 @@ namespace FocusClass
         /// <param name="colorScreen">Image with colored rectangle</param>
         /// <param name="displayMode">Display mode (normal, additional color screen, front for large zoom)</param> 
         /// <returns></returns>
-        public System.Drawing.Bitmap Draw_Focus(System.Drawing.Bitmap originalMap, System.Drawing.Bitmap focusmap, int rotateAngle, int viewAngle, GARRADORDefs.FocusColorEnum mode, float scale, bool outline, bool smoothing, int smoothfactor, ref System.Drawing.Bitmap colorScreen, int displayMode, double ratioXY, ref bool resetValues, ref double actFocusValue, ref double actHeightValue, double resolutionPerPixel, System.Drawing.Color fontColor, bool showActual, ref bool foundStar, int zoomFactor)
+        public System.Drawing.Bitmap Draw_Focus(System.Drawing.Bitmap originalMap, System.Drawing.Bitmap focusmap, int rotateAngle, int viewAngle, AJTDefs.FocusColorEnum mode, float scale, bool outline, bool smoothing, int smoothfactor, ref System.Drawing.Bitmap colorScreen, int displayMode, double ratioXY, ref bool resetValues, ref double actFocusValue, ref double actHeightValue, double resolutionPerPixel, System.Drawing.Color fontColor, bool showActual, ref bool foundStar, int zoomFactor)
         {
             // Draw_Focus draws either a brightness profile (viewAngle 0 with outline) or a relief
             // whose tilt follows viewAngle. It also updates the best-radius tracking and fills
@@ -406,16 +406,16 @@ namespace FocusClass
                     // starts as black.
                     switch (mode)
                     {
-                        case GARRADORDefs.FocusColorEnum.RGB:
+                        case AJTDefs.FocusColorEnum.RGB:
                             mapColor = System.Drawing.Color.FromArgb(color.R, color.G, color.B);
                             break;
-                        case GARRADORDefs.FocusColorEnum.R:
+                        case AJTDefs.FocusColorEnum.R:
                             mapColor = System.Drawing.Color.FromArgb(color.R, color.R, color.R);
                             break;
-                        case GARRADORDefs.FocusColorEnum.G:
+                        case AJTDefs.FocusColorEnum.G:
                             mapColor = System.Drawing.Color.FromArgb(color.G, color.G, color.G);
                             break;
-                        case GARRADORDefs.FocusColorEnum.B:
+                        case AJTDefs.FocusColorEnum.B:
                             mapColor = System.Drawing.Color.FromArgb(color.B, color.B, color.B);
                             break;
                     }
@@ -442,11 +442,11 @@ namespace FocusClass
                 grp.Dispose();
                 switch (displayMode)
                 {
-                    case (int)GARRADORDefs.FocusDisplayMode.Normal:
+                    case (int)AJTDefs.FocusDisplayMode.Normal:
                         {
                             return focusmap;
                         }
-                    case (int)GARRADORDefs.FocusDisplayMode.NormalColor:
+                    case (int)AJTDefs.FocusDisplayMode.NormalColor:
                         {
                             colorScreen = ResizeBitmap(focusmap,colorScreen.Width,colorScreen.Height);
                             return focusmap;
@@ -841,11 +841,11 @@ namespace FocusClass
 
             switch (displayMode)
             {
-                case (int)GARRADORDefs.FocusDisplayMode.Normal:
+                case (int)AJTDefs.FocusDisplayMode.Normal:
                     {
                         return focusMap;
                     }
-                case (int)GARRADORDefs.FocusDisplayMode.NormalColor:
+                case (int)AJTDefs.FocusDisplayMode.NormalColor:
                     {
                         if (maxBright - minBright > 0.3F)
                         {
@@ -889,13 +889,13 @@ namespace FocusClass
                     }
                 // colorScreen gets the annotated profile, while the returned image is the plain
                 // resized frame.
-                case (int)GARRADORDefs.FocusDisplayMode.Large: //WITHOUT COLORS, BUT SAME BITMAP AS WHEN IT HAS THEM
+                case (int)AJTDefs.FocusDisplayMode.Large: //WITHOUT COLORS, BUT SAME BITMAP AS WHEN IT HAS THEM
                     {
                         colorScreen = ResizeBitmap(focusMap, colorScreen.Width, colorScreen.Height);
                        
                         return focusmap;
                     }
-                case (int)GARRADORDefs.FocusDisplayMode.LargeColor:
+                case (int)AJTDefs.FocusDisplayMode.LargeColor:
                     {
                         if (maxBright - minBright > 0.3F)
                         {
@@ -952,7 +952,7 @@ namespace FocusClass
         /// and updates the same best-radius tracking as Draw_Focus. viewAngle, outline and
         /// displayMode are not read.
         /// </summary>
-        public System.Drawing.Bitmap Draw_Focus_RGB_lines(System.Drawing.Bitmap originalMap, System.Drawing.Bitmap focusmap, int rotateAngle, int viewAngle, GARRADORDefs.FocusColorEnum mode, float scale, bool outline, bool smoothing, int smoothfactor, ref System.Drawing.Bitmap colorScreen, int displayMode, double ratioXY, ref bool resetValues, ref double actFocusValue, ref double actHeightValue, double resolutionPerPixel, System.Drawing.Color fontColor, bool showActual, ref bool foundStar, int zoomFactor)
+        public System.Drawing.Bitmap Draw_Focus_RGB_lines(System.Drawing.Bitmap originalMap, System.Drawing.Bitmap focusmap, int rotateAngle, int viewAngle, AJTDefs.FocusColorEnum mode, float scale, bool outline, bool smoothing, int smoothfactor, ref System.Drawing.Bitmap colorScreen, int displayMode, double ratioXY, ref bool resetValues, ref double actFocusValue, ref double actHeightValue, double resolutionPerPixel, System.Drawing.Color fontColor, bool showActual, ref bool foundStar, int zoomFactor)
         {
             //Variables 
             System.Drawing.Color mapColor = System.Drawing.Color.Black;

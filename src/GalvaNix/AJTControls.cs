@@ -784,4 +784,100 @@ namespace GalvaNix
             }
         }
     }
+
+    /// <summary>
+    /// The colour scheme of all AJT controls: setting a global colour here hands it on to every
+    /// control class, and each class restyles its live instances.
+    /// </summary>
+    public class AJTControls
+    {
+        private static Color _GlobalBackColor = Color.Maroon;
+        private static Color _GlobalForeColor = Color.Red;
+
+        public static Color GlobalBackColor
+        {
+            get
+            {
+                return _GlobalBackColor;
+            }
+            set
+            {
+                _GlobalBackColor = value;
+                AJTButton.GlobalBackColor = value;
+                AJTLED.GlobalBackColor = value;
+                AJTLabel.GlobalBackColor = value;
+                AJTTextbox.GlobalBackColor = value;
+                AJTNumericUpDown.GlobalBackColor = value;
+                AJTCheckbox.GlobalBackColor = value;
+                AJTCombobox.GlobalBackColor = value;
+                AJTDataGridView.GlobalBackColor = value;
+                AJTTabControl.GlobalBackColor = value;
+                AJTPanel.GlobalBackColor = value;
+            }
+        }
+
+        public static Color GlobalForeColor
+        {
+            get
+            {
+                return _GlobalForeColor;
+            }
+            set
+            {
+                _GlobalForeColor = value;
+                AJTButton.GlobalForeColor = value;
+                AJTLED.GlobalForeColor = value;
+                AJTLabel.GlobalForeColor = value;
+                AJTTextbox.GlobalForeColor = value;
+                AJTNumericUpDown.GlobalForeColor = value;
+                AJTCheckbox.GlobalForeColor = value;
+                AJTCombobox.GlobalForeColor = value;
+                AJTDataGridView.GlobalForeColor = value;
+                AJTTabControl.GlobalForeColor = value;
+            }
+        }
+
+        /// <summary>
+        /// Hands the current scheme on to the control classes.
+        /// </summary>
+        public AJTControls()
+        {
+            GlobalBackColor = _GlobalBackColor;
+            GlobalForeColor = _GlobalForeColor;
+        }
+    }
+
+    public delegate void SelectedTabPageChangeEventHandler(Object sender, TabPageChangeEventArgs e);
+
+    /// <summary>
+    /// The tab page shown now and the one about to be shown; setting Cancel keeps the current one.
+    /// </summary>
+    public class TabPageChangeEventArgs : EventArgs
+    {
+        private TabPage _Selected = null;
+        private TabPage _PreSelected = null;
+        public bool Cancel = false;
+
+        public TabPage CurrentTab
+        {
+            get
+            {
+                return _Selected;
+            }
+        }
+
+        public TabPage NextTab
+        {
+            get
+            {
+                return _PreSelected;
+            }
+        }
+
+        public TabPageChangeEventArgs(TabPage CurrentTab, TabPage NextTab)
+        {
+            _Selected = CurrentTab;
+            _PreSelected = NextTab;
+        }
+    }
 }

@@ -121,10 +121,10 @@ namespace GalvaNix
                     switch (content) {
                         case "S":
                             switch (garradorForm.StatusAstroTools) {
-                                case GARRADORDefinitions.GARRADORDefs.AstroToolsStatus.Disconnected:
+                                case AJTDefinitions.AJTDefs.AstroToolsStatus.Disconnected:
                                     Send(handler, "NCC");  //Not connected
                                     break;
-                                case GARRADORDefinitions.GARRADORDefs.AstroToolsStatus.Connected:
+                                case AJTDefinitions.AJTDefs.AstroToolsStatus.Connected:
                                     // Accepted when ModeValue is 4 or TvValue is 12; otherwise the
                                     // client is told to switch to bulb mode.
                                     if (garradorForm.ModeValue == 4 || garradorForm.TvValue == 12) //AST is running the connect command, which sets the best values. Timer can be used.
@@ -132,8 +132,8 @@ namespace GalvaNix
                                     else
                                         Send(handler, "E02");  // AST has to be set "Bulb (single frame)" mode
                                     break;
-                                case GARRADORDefinitions.GARRADORDefs.AstroToolsStatus.Bulb_SIS:
-                                case GARRADORDefinitions.GARRADORDefs.AstroToolsStatus.Bulb_SEQ:
+                                case AJTDefinitions.AJTDefs.AstroToolsStatus.Bulb_SIS:
+                                case AJTDefinitions.AJTDefs.AstroToolsStatus.Bulb_SEQ:
                                     // While an exposure is running, status requests return "CAP".
                                     Send(handler, "CAP");  //IDL is already sent, still capturing the last one
                                     break;
@@ -141,12 +141,12 @@ namespace GalvaNix
                             break;
                         case "C":
                             switch (garradorForm.StatusAstroTools) {
-                                case GARRADORDefinitions.GARRADORDefs.AstroToolsStatus.Disconnected:
-                                case GARRADORDefinitions.GARRADORDefs.AstroToolsStatus.Bulb_SIS:
-                                case GARRADORDefinitions.GARRADORDefs.AstroToolsStatus.Bulb_SEQ:
+                                case AJTDefinitions.AJTDefs.AstroToolsStatus.Disconnected:
+                                case AJTDefinitions.AJTDefs.AstroToolsStatus.Bulb_SIS:
+                                case AJTDefinitions.AJTDefs.AstroToolsStatus.Bulb_SEQ:
                                     Send(handler, "E02");  //AST has to be set "Bulb (single frame)" mode
                                     break;
-                                case GARRADORDefinitions.GARRADORDefs.AstroToolsStatus.Connected:
+                                case AJTDefinitions.AJTDefs.AstroToolsStatus.Connected:
                                     try
                                     {
                                         // The exposure value is taken to start at the third byte,
@@ -180,7 +180,7 @@ namespace GalvaNix
                             }
                             break;
                         case "G":
-                            if (garradorForm.StatusAstroTools == GARRADORDefinitions.GARRADORDefs.AstroToolsStatus.Connected && garradorForm.getFilename() != string.Empty)
+                            if (garradorForm.StatusAstroTools == AJTDefinitions.AJTDefs.AstroToolsStatus.Connected && garradorForm.getFilename() != string.Empty)
                                 Send(handler, garradorForm.getFilename());  //File path
                             else
                                 Send(handler, "");  //Not Ready

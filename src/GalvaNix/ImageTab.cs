@@ -273,7 +273,7 @@ namespace GalvaNix
             return newBitmap;
         }
 
-        public void fitImage(GARRADORPictureBox pictureBox){
+        public void fitImage(AJTPictureBox pictureBox){
 
             if (loadedImage != null)
             {
@@ -287,7 +287,7 @@ namespace GalvaNix
         /// <summary>
         /// Shows a 1:1 crop whose top-left corner is at posX, posY, sized to the picture box.
         /// </summary>
-        public void originalImage(GARRADORPictureBox pictureBox, int posX, int posY) {
+        public void originalImage(AJTPictureBox pictureBox, int posX, int posY) {
 
             if (loadedImage != null)
             {
@@ -303,7 +303,7 @@ namespace GalvaNix
         /// image with factor 4 takes a 1500x1000 window centred on the point. Any error, such as a
         /// zero factor, is swallowed and the display stays as it was.
         /// </summary>
-        public void zoomImage(GARRADORPictureBox pictureBox, int posX, int posY, double zoomfactor) {
+        public void zoomImage(AJTPictureBox pictureBox, int posX, int posY, double zoomfactor) {
             try {
                 if (loadedImage != null)
                 {

@@ -1,0 +1,24 @@
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace GalvaNix
+{
+    /// <summary>
+    /// Picture box that takes its pictures through SetPicture, which may be called from worker
+    /// threads: the picture is handed to the UI thread.
+    /// </summary>
+    public class AJTPictureBox : System.Windows.Forms.PictureBox
+    {
+        public void SetPicture(Image picture)
+        {
+            if (this.InvokeRequired)
+            {
+                this.BeginInvoke(new MethodInvoker(delegate { this.Image = picture; }));
+            }
+            else
+            {
+                this.Image = picture;
+            }
+        }
+    }
+}
