@@ -84,14 +84,6 @@ namespace AJTDefinitions
             LargeColor = 3
         }
 
-        /// <summary>
-        /// Tv code the camera reports for a bulb exposure (EDSDKDefs.TvDefs.Tv_Bulb).
-        /// </summary>
-        public enum CustomModes : uint
-        {
-            Bulb = 0x0C
-        }
-
         public enum FocusColorEnum : uint
         {
             RGB = 0,

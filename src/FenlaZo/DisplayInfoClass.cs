@@ -2,11 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
-using static GalvaNix.Helper.HelperClass;
+using static Helper.HelperClass;
 using Microsoft.Win32;
 
 using AJTASCOM;
-using AJTCAMERACONNECT;
 using MIRERO;
 using System.Drawing.Drawing2D;
 using GalvaNix;

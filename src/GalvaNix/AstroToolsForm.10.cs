@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
+using EDSDKDefs;
 using AstroToolsStatus = AJTDefinitions.AJTDefs.AstroToolsStatus;
 using Cameratypes = AJTDefinitions.AJTDefs.Cameratypes;
 

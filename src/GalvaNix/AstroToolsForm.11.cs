@@ -9,15 +9,11 @@ using ASCOM.DriverAccess;
 using EDSDKLib;
 using Canon_EOS;
 using AJTFOV;
-using GalvaNix.Helper;
+using Helper;
 using MIRERO;
 using FocusClass;
-using ImageClasses;
-using FocusMarker;
-using ParameterAJTDefinitions;
 using System.Windows.Media;
 using GalvaNix;
-using Configuration;
 using AJTDefinitions;
 using static AJTDefinitions.AJTDefs;
 using System.ComponentModel.Design.Serialization;
@@ -633,7 +629,7 @@ namespace GalvaNix
                 }
                 // The FOV is recomputed only with a camera chosen, but infos always takes the
                 // current CamFOV values, which may come from an earlier calculation.
-                if (CamCode != Cameratypes.CAM_NONE)
+                if (CamCode != Cameratypes.Canon_unknown)
                 {
                     calculateCamFov(focalLength);
                 }

@@ -41,7 +41,7 @@ namespace GalvaNix
                         {
                             // The telescope state is snapshotted at shot time, so the preview
                             // keeps the pointing it was taken with.
-                            ascomPreviewInfos = (AJTDefinitions.scopeInfo)ascomInfos.Clone();
+                            ascomPreviewInfos = (AJTDefinitions.AscomInfos)ascomInfos.Clone();
                         }
                         // Only the first two shots are counted. They are recorded in order, first
                         // photoShotMade1, then photoShotMade2.
@@ -78,7 +78,7 @@ namespace GalvaNix
                             if (LVShowPhoto == false) button_LVShowPhoto_Click(this, new EventArgs());
                             if (Ascom.checkConnected() == true)
                             {
-                                ascomPreviewInfos = (AJTDefinitions.scopeInfo)ascomInfos.Clone();
+                                ascomPreviewInfos = (AJTDefinitions.AscomInfos)ascomInfos.Clone();
                             }
                         }
                     }
@@ -98,7 +98,7 @@ namespace GalvaNix
                         if (LVShowPhoto == false) button_LVShowPhoto_Click(this, new EventArgs());
                         if (Ascom.checkConnected() == true)
                         {
-                            ascomPreviewInfos = (AJTDefinitions.scopeInfo)ascomInfos.Clone();
+                            ascomPreviewInfos = (AJTDefinitions.AscomInfos)ascomInfos.Clone();
                         }
                     }
                     else
@@ -119,7 +119,7 @@ namespace GalvaNix
                     if (LVShowPhoto == false) { button_LVShowPhoto_Click(this, new EventArgs()); }
                     if (Ascom.checkConnected() == true)
                     {
-                        ascomPreviewInfos = (AJTDefinitions.scopeInfo)ascomInfos.Clone();
+                        ascomPreviewInfos = (AJTDefinitions.AscomInfos)ascomInfos.Clone();
                     }
                     break;
                 case 5:
@@ -212,7 +212,7 @@ namespace GalvaNix
         {
             // Changes during start-up are ignored, so restoring the checkbox from settings does
             // not send commands to the camera.
-            if (StatusAstroTools == device_status.initial) { return; }
+            if (StatusAstroTools == AJTDefinitions.AJTDefs.AstroToolsStatus.Initializing) { return; }
             // set camera
             if (AvValue>0)
             {
@@ -685,7 +685,7 @@ namespace GalvaNix
         {
             // The scope state is cloned at the moment of marking, so later telescope moves do not
             // change the stored marker info.
-            calcAscomInfoMarker1 = (AJTDefinitions.scopeInfo)ascomInfos.Clone();
+            calcAscomInfoMarker1 = (AJTDefinitions.AscomInfos)ascomInfos.Clone();
 
             if (zoomActive == false)
             {
@@ -712,7 +712,7 @@ namespace GalvaNix
         {
             // Marker 2 is set only after marker 1, since its menu item is enabled by
             // ToolStripSetCalcMarker1_Click.
-            calcAscomInfoMarker2 = (AJTDefinitions.scopeInfo)ascomInfos.Clone();
+            calcAscomInfoMarker2 = (AJTDefinitions.AscomInfos)ascomInfos.Clone();
 
             if (zoomActive == false)
             {

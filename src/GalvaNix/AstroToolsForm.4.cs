@@ -5,7 +5,6 @@ using System.Timers;
 
 using ASCOM.DriverAccess;
 
-using asleep.au;
 
 namespace GalvaNix
 {

@@ -123,9 +123,9 @@ namespace GalvaNix
 
         int[] CamCodes = (int[])Enum.GetValues(typeof(AJTDefinitions.AJTDefs.Cameratypes));
 
-        MIRERO.AJT_Informations MireRo = new MIRERO.AJT_Informations();
-        MIRERO.AJT_InformationStruct infos = new MIRERO.AJT_InformationStruct();
-        MIRERO.AJT_InformationStructFocuser infosFocuser = new MIRERO.AJT_InformationStructFocuser();
+        MIRERO.GARRADOR_Informations MireRo = new MIRERO.GARRADOR_Informations();
+        MIRERO.GARRADOR_InformationStruct infos = new MIRERO.GARRADOR_InformationStruct();
+        MIRERO.GARRADOR_InformationStructFocuser infosFocuser = new MIRERO.GARRADOR_InformationStructFocuser();
 
         ExifExtraction.Exif exif = new ExifExtraction.Exif();
 
@@ -174,6 +174,13 @@ namespace GalvaNix
         public AstroToolsForm()
         {
             InitializeComponent();
+
+            // Double buffering is switched on through a DoubleBuffered(bool) helper because
+            // Control.DoubleBuffered is protected and cannot be set from outside the control.
+            // Panel and zoom box repaint often, and buffering keeps redraws from flickering.
+            this.panel1.DoubleBuffered(true);
+
+            pictureBox_QC_OverviewZoom.DoubleBuffered(true);
             CoordinateCursor.Init();
             try
             {

@@ -79,7 +79,7 @@ namespace GalvaNix
                     dataGridView_SEQ_Shooting.Enabled = true;
                     // Start stays disabled until a camera is connected. The other table buttons
                     // are enabled only because the table now has content.
-                    if ((int)this.StatusAstroTools > (int)AJTDefinitions.StatusValues.CAM_DISCONNECTED)
+                    if ((int)this.StatusAstroTools > (int)AJTDefinitions.AJTDefs.AstroToolsStatus.Disconnected)
                     {
                         enable_button(this.button_SEQ_StartStop);
                     }
@@ -217,7 +217,7 @@ namespace GalvaNix
                     // In bulb mode, or when the camera reports the BULB Tv value, the camera's Tv
                     // says nothing useful. The name uses the entry's bulb seconds padded to three
                     // digits instead, e.g. 45 becomes "045".
-                    if ((ModeValue == AEMODE_BULB) || (TvValue == (uint)EDSDKDefs.TvDefs.BULB))
+                    if ((ModeValue == AEMODE_BULB) || (TvValue == (uint)EDSDKDefs.TvDefs.Tv_Bulb))
                     { tvStr = seqActualEntry.TvBulb.ToString("000"); }
                     else { tvStr = this.GetDescription((EDSDKDefs.TvDefs)TvValue); }
 
@@ -275,7 +275,7 @@ namespace GalvaNix
                 //save shot information in file
                 if (this.checkBox_SEQ_SaveInformation.Checked)
                 {
-                    if ((ModeValue == AEMODE_BULB) || (TvValue == (uint)EDSDKDefs.TvDefs.BULB))
+                    if ((ModeValue == AEMODE_BULB) || (TvValue == (uint)EDSDKDefs.TvDefs.Tv_Bulb))
                     { tvStr = seqActualEntry.TvBulb.ToString("000"); }
                     else { tvStr = this.GetDescription((EDSDKDefs.TvDefs)TvValue); }
 
@@ -439,7 +439,7 @@ namespace GalvaNix
 
             // The bulb seconds boxes are enabled whenever the camera is effectively in bulb.
             // Otherwise the aperture list for live view is refreshed.
-            if ((ModeValue == AEMODE_BULB) || (TvValue == (uint)EDSDKDefs.TvDefs.BULB))
+            if ((ModeValue == AEMODE_BULB) || (TvValue == (uint)EDSDKDefs.TvDefs.Tv_Bulb))
             {
                 this.textBox_SIS_BulbValue.Enabled = true;
                 this.textBox_LV_BulbValue.Enabled = true;
@@ -551,7 +551,7 @@ namespace GalvaNix
         {
             // The camera can raise a mode change before the connection is complete. Nothing is
             // touched until then.
-            if (this.StatusAstroTools == AJTDefinitions.StatusValues.EOS_DISCONNECTED)
+            if (this.StatusAstroTools == AJTDefinitions.AJTDefs.AstroToolsStatus.Disconnected)
             {
                 debugLogger.Write("Mode has changed handler called before EOS connected. Return");
                 return;
@@ -945,8 +945,8 @@ namespace GalvaNix
         {
             // The ISO list, the current value and the sequence table's ISO names are reloaded from
             // the camera each time. The new list becomes the source for both ISO boxes.
-            Cam.GetProperties((uint)EDSDKDefs.ObjectPropertyID.ISOSpeed, out this.ISOProperties);
-            Cam.GetPropertiesStrings((uint)EDSDKDefs.ObjectPropertyID.ISOSpeed, out this.ISOPropertiesStrings);
+            Cam.GetProperties((uint)EDSDKDefs.PropertyID.ISOSpeed, out this.ISOProperties);
+            Cam.GetPropertiesStrings((uint)EDSDKDefs.PropertyID.ISOSpeed, out this.ISOPropertiesStrings);
             string isoStr = Cam.GetISO(out this.IsoValue);
             this.comboBox_SIS_ISO.DataSource = this.ISOPropertiesStrings;
             this.comboBox_LV_ISO.DataSource = this.ISOPropertiesStrings;
@@ -975,8 +975,8 @@ namespace GalvaNix
         {
             // The Tv list comes from the camera each time. It is bound to the single-shot box and
             // passed to the sequence table before the current Tv is selected.
-            Cam.GetPropertiesTV((uint)EDSDKDefs.ObjectPropertyID.Tv, out this.TvProperties);
-            Cam.GetPropertiesStrings((uint)EDSDKDefs.ObjectPropertyID.Tv, out this.TvPropertiesStrings);
+            Cam.GetPropertiesTV((uint)EDSDKDefs.PropertyID.Tv, out this.TvProperties);
+            Cam.GetPropertiesStrings((uint)EDSDKDefs.PropertyID.Tv, out this.TvPropertiesStrings);
             this.comboBox_SIS_TV.DataSource = this.TvPropertiesStrings;
 
             sequenceTable.SetTVValues(ref this.TvPropertiesStrings);

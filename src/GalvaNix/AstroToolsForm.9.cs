@@ -11,7 +11,7 @@ using AJTDefinitions;
 using DebugLoggerClass;
 using ErrorHandlerClass;
 using MIRERO;
-using DriverAccess;
+using ASCOM.DriverAccess;
 
 namespace GalvaNix
 {
@@ -291,7 +291,7 @@ namespace GalvaNix
             }
             label_SISActive.SetActive(null);
 
-            if (ModeValue == (uint)Modes.Bulb || TvValue == (uint)AJTDefs.CustomModes.Bulb)
+            if (ModeValue == AEMODE_BULB || TvValue == (uint)TvDefs.Tv_Bulb)
             {
                 // For bulb, the length comes from the text box in whole seconds. Convert.ToInt32
                 // throws on empty or non-numeric text before any timer is started.
@@ -845,7 +845,7 @@ namespace GalvaNix
                                 TakenBulbExposureTime = 0;
                                 measured_time = 0;
                                 // Bulb-Mode or LiveView
-                                if (ModeValue == (uint)Modes.Bulb || TvValue == (uint)AJTDefs.CustomModes.Bulb)
+                                if (ModeValue == AEMODE_BULB || TvValue == (uint)TvDefs.Tv_Bulb)
                                 {
                                     debugLogger.Write("Start bulb exposure");
                                     bulbActive = true;
@@ -897,8 +897,8 @@ namespace GalvaNix
                             // exposure: a Tv shot needs shotActive, and a bulb exposure needs
                             // bulbActive. Otherwise the state falls back to noExposure, the
                             // buttons are reset and the timer keeps running.
-                            if (((TvValue != (uint)AJTDefs.CustomModes.Bulb && shotActive == true) ||
-                                ((TvValue == (uint)AJTDefs.CustomModes.Bulb || ModeValue == (uint)Modes.Bulb)
+                            if (((TvValue != (uint)TvDefs.Tv_Bulb && shotActive == true) ||
+                                ((TvValue == (uint)TvDefs.Tv_Bulb || ModeValue == AEMODE_BULB)
                                  && bulbActive == true)))
                             {
                                 if (exposureStatus == ExposureStatus.bulbActive &&

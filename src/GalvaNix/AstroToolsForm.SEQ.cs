@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Threading;
 using Microsoft.Win32;
 using ASCOM.DriverAccess;
-using ASCOM.Helper;
 
 
 namespace GalvaNix
@@ -158,7 +157,7 @@ namespace GalvaNix
                     this.GetMLockStatus();
                     // NoiseRudction will occur in sequencetable
 
-					if (mirrorLock > 0 && serialParallelMode == 0 || mirrorLock > 0 && ModeValue != ModeBulbCode && TvValue != BulbCode)
+					if (mirrorLock > 0 && serialParallelMode == 0 || mirrorLock > 0 && ModeValue != AEMODE_BULB && TvValue != (uint)EDSDKDefs.TvDefs.Tv_Bulb)
 					{
 						MessageBox.Show("Turn off Mirror Locking or set bulb exposure and use serial or parallel cable.");
 						return;
@@ -238,7 +237,7 @@ namespace GalvaNix
 
 						// Bulb handling applies in bulb mode, or in the Av/Tv mode when Tv is set
 						// to bulb; all other cases take a normal timed shot.
-						if (ModeValue == ModeBulbCode || (ModeValue == AvTvModeCode && TvValue == BulbCode))
+						if (ModeValue == AEMODE_BULB || (ModeValue == AEMODE_MANUAL && TvValue == (uint)EDSDKDefs.TvDefs.Tv_Bulb))
 						{
 							this.ExposureTimeValue = seqActualEntry.TvBulb;
 							// The interval is exposure plus the entry's pause, e.g. 300 s bulb and
@@ -404,7 +403,7 @@ namespace GalvaNix
 
 				// This branch is taken while a shot or bulb exposure is still marked active; the
 				// else branch runs once both flags are cleared.
-				if ((ModeValue == ModeACode || ModeValue == ModeBulbCode || ModeValue == ModeTvCode || ModeValue==AvTvModeCode) && shotActive || (ModeValue == ModeBulbCode || ModeValue == ModeTvCode || (ModeValue == AvTvModeCode && TvValue == BulbCode)) && bulbActive) // and bulb
+				if ((ModeValue == AEMODE_AV || ModeValue == AEMODE_BULB || ModeValue == AEMODE_TV || ModeValue==AEMODE_MANUAL) && shotActive || (ModeValue == AEMODE_BULB || ModeValue == AEMODE_TV || (ModeValue == AEMODE_MANUAL && TvValue == (uint)EDSDKDefs.TvDefs.Tv_Bulb)) && bulbActive) // and bulb
 				{
 					// Update the exposure labels
 					switch (exposureStatus)
@@ -485,7 +484,7 @@ namespace GalvaNix
 						this.cancelSequence=true;
 					}
 				}
-				else if (shotActive==false || (ModeValue == ModeBulbCode && bulbActive==false || (ModeValue == ModeTvCode || ModeValue == AvTvModeCode) && TvValue == BulbCode && bulbActive==false)) // and bulb
+				else if (shotActive==false || (ModeValue == AEMODE_BULB && bulbActive==false || (ModeValue == AEMODE_TV || ModeValue == AEMODE_MANUAL) && TvValue == (uint)EDSDKDefs.TvDefs.Tv_Bulb && bulbActive==false)) // and bulb
 				{
 					// Both flags are cleared here, which makes this branch the end of one shot and
 					// the switch point into the wait handler.
@@ -739,7 +738,7 @@ namespace GalvaNix
 						this.BulbTimer.Elapsed += new System.Timers.ElapsedEventHandler(SEQExposureHandler);
 						// Unlike the start button, any mode with Tv set to bulb is treated as bulb
 						// here.
-						if (ModeValue == ModeBulbCode || TvValue == BulbCode)
+						if (ModeValue == AEMODE_BULB || TvValue == (uint)EDSDKDefs.TvDefs.Tv_Bulb)
 						{
 							this.ExposureTimeValue = seqActualEntry.TvBulb;
 							label_ActExpTime_Overall.Text=Helper.HelperClass.getStringRA(this.ExposureTimeValue/3600.0);

@@ -2,14 +2,9 @@ using System;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
-using EOSDigital.API;
-using EOSDigital.SDK;
 using ASCOM.DriverAccess;
-using ASCOM.Helper;
 using ASCOM.Interface;
-using ASCOM.Utilities;
 using AJTDefinitions;
-using ScrinBitmap;
 
 namespace GalvaNix
 {

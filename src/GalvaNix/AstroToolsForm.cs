@@ -4,9 +4,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using System.IO;
-using QualarexDefinitions;
-using ASCOM.Interfaces;
-using ASCOM.DeviceInterface;
 using System.Runtime.InteropServices;
 using System.Resources;
 
@@ -109,11 +106,25 @@ namespace GalvaNix
 
         /// <summary>
         /// Idle, then Shooting, then Downloading: an exposure first runs on the camera, then its
-        /// image is transferred.
+        /// image is transferred. The exposure code names them noExposure, shotActive and
+        /// processingActive; a bulb exposure, a wait between shots and a raised mirror have their
+        /// own states.
         /// </summary>
-        enum ExposureStatus { Idle, Shooting, Downloading }
+        enum ExposureStatus { Idle, Shooting, Downloading, noExposure = Idle, shotActive = Shooting, processingActive = Downloading, bulbActive, waitActive, mirrorLock }
 
         AstroToolsForm.ExposureStatus exposureStatus = ExposureStatus.Idle;
+
+        /// <summary>
+        /// State of a camera custom function (long exposure noise reduction, mirror lockup), as
+        /// the camera reports it: 0 is off, a value above 0 is on.
+        /// </summary>
+        enum DM_PropCondition : uint { Disable = 0, Short = 1 }
+
+        /// <summary>
+        /// How a bulb exposure is driven: through the camera's USB connection, or for the
+        /// 300D/350D through a serial or a parallel port cable.
+        /// </summary>
+        enum SerialParallelMode { PortConnection = 0, Serial = 1, Parallel = 2 }
         /// <summary>
         /// Camera properties are kept as uint, so DM_PropCondition values are cast when stored.
         /// Noise reduction defaults to Short and mirror lock defaults to Disable.
@@ -948,24 +959,16 @@ namespace GalvaNix
         private System.Windows.Forms.ToolStripMenuItem setFocalLengthAndRotationToolStripMenuItem1;
         #endregion
 
-        #region Focuser
-        FocuserForm focuserForm = null;
-        #endregion
+    }
 
+    static class ControlExtensions
+    {
         /// <summary>
-        /// Creates the controls first; the double-buffering calls below dereference
-        /// designer-created controls, which are null until InitializeComponent has run.
+        /// Sets the protected Control.DoubleBuffered property of a control from outside it.
         /// </summary>
-        public AstroToolsForm()
+        public static void DoubleBuffered(this Control control, bool enable)
         {
-            InitializeComponent();
-
-            // Double buffering is switched on through a DoubleBuffered(bool) helper because
-            // Control.DoubleBuffered is protected and cannot be set from outside the control.
-            // Panel and zoom box repaint often, and buffering keeps redraws from flickering.
-            this.panel1.DoubleBuffered(true);
-
-            pictureBox_QC_OverviewZoom.DoubleBuffered(true);
+            typeof(Control).GetProperty("DoubleBuffered", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(control, enable, null);
         }
     }
 }
