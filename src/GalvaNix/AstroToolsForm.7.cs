@@ -16,7 +16,7 @@ namespace GalvaNix
         private void checkBattery()
         {
             if (checkBox_checkLowBattery.Checked)
-                if (((ulong)BatteryLevelValue <= lowBatteryLevel) && !ignoreLowBattery)
+                if (((ulong)BatteryLevelValue <= (ulong)lowBatteryLevel) && !ignoreLowBattery)
                 {
                     bool batteryNotOk = true;
                     System.Windows.Forms.DialogResult answer = System.Windows.Forms.DialogResult.None;

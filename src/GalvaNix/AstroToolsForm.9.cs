@@ -12,6 +12,7 @@ using DebugLoggerClass;
 using ErrorHandlerClass;
 using MIRERO;
 using ASCOM.DriverAccess;
+using AstroToolsStatus = AJTDefinitions.AJTDefs.AstroToolsStatus;
 
 namespace GalvaNix
 {
