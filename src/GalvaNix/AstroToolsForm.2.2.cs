@@ -168,7 +168,7 @@ namespace GalvaNix
 
 		private void checkBox_ASCOM_DisableMovement_CheckedChanged(object sender, EventArgs e)
 		{
-			Properties.Settings.Default.ASCOMAutoConnect = checkBox_ASCOM_DisableMovement.Checked;
+			Properties.Settings.Default.ASCOM_DisableMovement = checkBox_ASCOM_DisableMovement.Checked;
 			Properties.Settings.Default.Save();
 			debugLogger.Write("ASCOM disable photo movement flag set to " + checkBox_ASCOM_DisableMovement.Checked);
 		}
