@@ -511,6 +511,21 @@ namespace GalvaNix
             }
         }
 
+        /// <summary>
+        /// Starts a new focuser settings set, as button_NewInfo_Click starts a new information set.
+        /// </summary>
+        private void button_NewFocuserInfo_Click(object sender, EventArgs e)
+        {
+            infosFocuser = new MIRERO.GARRADOR_InformationStructFocuser();
+            infosFocuser.settingsmode = comboBox_FocuserSettingsMode.SelectedIndex;
+            showFocuserButtonValues();
+            textBox_User_Focusername.Text = "";
+            textBox_Focuser_Filename.Text = TXT_NEWTAB;
+            Settings.Default.LastFocuserInfoFile = "";
+            Settings.Default.Save();
+            button_SaveFocuserInfo.SetNotActive();
+        }
+
         private void button_LoadFocuserInfo_Click(object sender, EventArgs e)
         {
             if (Settings.Default.LastFocuserInfoPath == "")

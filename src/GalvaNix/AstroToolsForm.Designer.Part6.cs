@@ -499,7 +499,7 @@ namespace GalvaNix
             this.ajtButton8.TabIndex = 201;
             this.ajtButton8.Text = "New";
             this.ajtButton8.UseVisualStyleBackColor = false;
-            this.ajtButton8.Click += new System.EventHandler(this.ajtButton8_Click);
+            this.ajtButton8.Click += new System.EventHandler(this.button_NewFocuserInfo_Click);
             // 
             // ajtButton7
             // 
@@ -513,7 +513,7 @@ namespace GalvaNix
             this.ajtButton7.TabIndex = 202;
             this.ajtButton7.Text = "Load";
             this.ajtButton7.UseVisualStyleBackColor = false;
-            this.ajtButton7.Click += new System.EventHandler(this.ajtButton7_Click);
+            this.ajtButton7.Click += new System.EventHandler(this.button_LoadFocuserInfo_Click);
             // 
             // button_SaveFocuserInfo
             // 

@@ -107,6 +107,45 @@ namespace GalvaNix
         }
 
         /// <summary>
+        /// The catalogs whose objects the overlays draw.
+        /// </summary>
+        private void checkBox_ShowMessier_CheckedChanged(object sender, EventArgs e)
+        {
+            Settings.Default.showObjects_Messier = checkBox_ShowMessier.Checked;
+            Settings.Default.Save();
+        }
+
+        private void checkBox_ShowNGCIC_CheckedChanged(object sender, EventArgs e)
+        {
+            Settings.Default.showObjects_NGCIC = checkBox_ShowNGCIC.Checked;
+            Settings.Default.Save();
+        }
+
+        private void checkBox_ShowStars_CheckedChanged(object sender, EventArgs e)
+        {
+            Settings.Default.showObjects_Stars = checkBox_ShowStars.Checked;
+            Settings.Default.Save();
+        }
+
+        private void checkBox_ShowUserDefined_CheckedChanged(object sender, EventArgs e)
+        {
+            Settings.Default.showObjects_UserDefined = checkBox_ShowUserDefined.Checked;
+            Settings.Default.Save();
+        }
+
+        /// <summary>
+        /// Index 0 is a site on the northern hemisphere, 1 on the southern (siteNorthSouth 1 or
+        /// -1), as the start reads it.
+        /// </summary>
+        private void combobox_SiteLatitude_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            Settings.Default.SiteLatidude = combobox_SiteLatitude.SelectedIndex;
+            Settings.Default.Save();
+            ascomInfos.siteNorthSouth = combobox_SiteLatitude.SelectedIndex == 0 ? 1 : -1;
+            Ascom.siteNorthSouth = ascomInfos.siteNorthSouth;
+        }
+
+        /// <summary>
         /// The plate solver's folders: the folder holding bash and solve-field, the backend
         /// configuration file, and the working folder for its files.
         /// </summary>
