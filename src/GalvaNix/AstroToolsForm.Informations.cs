@@ -188,6 +188,67 @@ namespace GalvaNix
 
         #endregion
 
+        #region Object catalog
+
+        /// <summary>
+        /// Loads the object catalog shipped beside the program (a thread of its own at start)
+        /// and lights the catalog lamp.
+        /// </summary>
+        private void loadCatalog()
+        {
+            try
+            {
+                int count = objectCatalog.Load();
+                catalogLoaded = true;
+                debugLogger.Write("Object catalog loaded: " + count + " objects");
+                MethodInvoker light = delegate { label_ObjectCatalog.SetActive(); };
+                if (IsHandleCreated)
+                    BeginInvoke(light);
+                else
+                    light();
+            }
+            catch (Exception ex)
+            {
+                debugLogger.Write("Cannot load object catalog: " + ex.Message);
+            }
+        }
+
+        private void button_LoadCatalog_Click(object sender, EventArgs e)
+        {
+            new System.Threading.Thread(loadCatalog).Start();
+        }
+
+        private void checkBox_LoadCatalogAtStartup_CheckedChanged(object sender, EventArgs e)
+        {
+            Settings.Default.LoadCatalogAtStartup = checkBox_LoadCatalogAtStartup.Checked;
+            Settings.Default.Save();
+        }
+
+        private void button_ITab_SearchForm_Click(object sender, EventArgs e)
+        {
+            searchForm.Show();
+            searchForm.BringToFront();
+        }
+
+        /// <summary>
+        /// The object chosen in the search window becomes the Image tab's target, in whole
+        /// seconds; the declination parts carry its sign.
+        /// </summary>
+        internal void setSearchObject(AJTDefinitions.objectElement searchObject)
+        {
+            int ra = (int)Math.Round(searchObject.ra * 3600);
+            int dec = (int)Math.Round(searchObject.dec * 3600);
+            numericUpDown_ITab_raHour.Value = ra / 3600 % 24;
+            numericUpDown_ITab_raMinutes.Value = ra / 60 % 60;
+            numericUpDown_ITab_raSeconds.Value = ra % 60;
+            numericUpDown_ITab_decDegrees.Value = dec / 3600;
+            numericUpDown_ITab_decMinutes.Value = dec / 60 % 60;
+            numericUpDown_ITab_decSeconds.Value = dec % 60;
+            textbox_ImgObject.Text = searchObject.name;
+        }
+
+        #endregion
+
         #region Astrotortilla link
 
         /// <summary>
