@@ -2,7 +2,7 @@ using System;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using EDSDKDefs;
+using Canon_EOS;
 using AstroToolsStatus = AJTDefinitions.AJTDefs.AstroToolsStatus;
 using Cameratypes = AJTDefinitions.AJTDefs.Cameratypes;
 
