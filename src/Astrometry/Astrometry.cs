@@ -214,7 +214,7 @@ namespace Astrometry
         {
             if (!(String.IsNullOrEmpty(outLine.Data)))
             {
-                dl.Write(outLine.Data);
+                label.BeginInvoke(new Action(() => dl.Write(outLine.Data)));
             }
         }
 
@@ -347,7 +347,7 @@ namespace Astrometry
                 dl.Write(string.Format("Image file size: {0} KB",(new FileInfo(photo).Length /1000) .ToString("###")));
 
                 astrometryProcess.StartInfo.FileName = ffile;
-                astrometryProcess.StartInfo.Arguments = string.Format("--login \""+cmd+"\" --backend-config \"{4}\" --resort {5}  --sigma {0} --overwrite {1} {2} \"{3}\" ",
+                astrometryProcess.StartInfo.Arguments = string.Format("--login \""+cmd+"\" --backend-config \"{4}\" --resort {5}  --sigma {0} --overwrite --crpix-center {1} {2} \"{3}\" ",
                     sigma, fl, args, photo, backendCfg, nplots);        // solving time about 40 seconds for sigma = 127!!!
                 dl.Write("Starting Astrometry.Net with <" + astrometryProcess.StartInfo.Arguments + ">");
 
@@ -398,11 +398,11 @@ namespace Astrometry
             astrometryProcess.BeginOutputReadLine();
             do
             {
-                label.Text = "Solving photo. Elapsed seconds: " + seconds++;
+                label.BeginInvoke(new Action<int>(s => label.Text = "Solving photo. Elapsed seconds: " + s), seconds++);
             } while (!astrometryProcess.WaitForExit(1000));
             StreamReader errorReader = astrometryProcess.StandardError;
             string errorOutput = errorReader.ReadToEnd();
-            dl.Write(errorOutput);
+            label.BeginInvoke(new Action(() => dl.Write(errorOutput)));
             solvingThreadRunning = false;
 
             // call handler

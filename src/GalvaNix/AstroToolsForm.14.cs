@@ -522,7 +522,7 @@ namespace GalvaNix {
         }
 
         private void showMouseCoordinatesToolStripMenuItem_Click(object sender, EventArgs e) {
-            if (showMouseCoordinatesToolStripMenuItem.Checked) {
+            if (((ToolStripMenuItem)sender).Checked) {
                 showMouseCoordinatesImg = true;
                 label_ImgCoordinates.Visible = true;
             } else {

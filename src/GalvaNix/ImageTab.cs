@@ -342,11 +342,11 @@ namespace GalvaNix
         public String saveImage(string photo, String lastPath) {
             try {
                 String fileName;
-                if (photo == "" || !File.Exists(photo)) {
+                if (photo == "") {
                     if (lastPath != "")
                         saveFileDialog.InitialDirectory = lastPath;
                     else
-                        saveFileDialog.InitialDirectory = Environment.SpecialFolder.Desktop.ToString();
+                        saveFileDialog.InitialDirectory = Environment.GetFolderPath(Environment.SpecialFolder.Desktop);
                     saveFileDialog.Filter = "TIFF (*.tif)|*.tif|JPG (*.jpg)|*.jpg|PNG (*.png)|*.PNG";
                     saveFileDialog.FilterIndex = 1;
                     saveFileDialog.RestoreDirectory = false;
@@ -375,18 +375,18 @@ namespace GalvaNix
         /// </summary>
         public void flipHorizontal() {
             if (loadedImage != null) {
-                loadedImage.RotateFlip(RotateFlipType.RotateNoneFlipX);
+                (loadedImage = (Image)loadedImage.Clone()).RotateFlip(RotateFlipType.RotateNoneFlipX);
             }
             if (loadedImageCommented != null)
-                loadedImageCommented.RotateFlip(RotateFlipType.RotateNoneFlipX);
+                (loadedImageCommented = (Image)loadedImageCommented.Clone()).RotateFlip(RotateFlipType.RotateNoneFlipX);
         }
         public void flipVertical() {
             if (loadedImage != null) {
                 // Rotating 180 degrees and flipping horizontally adds up to a vertical flip.
-                loadedImage.RotateFlip(RotateFlipType.Rotate180FlipX);
+                (loadedImage = (Image)loadedImage.Clone()).RotateFlip(RotateFlipType.Rotate180FlipX);
             }
             if (loadedImageCommented != null)
-                loadedImageCommented.RotateFlip(RotateFlipType.Rotate180FlipX);
+                (loadedImageCommented = (Image)loadedImageCommented.Clone()).RotateFlip(RotateFlipType.Rotate180FlipX);
         }
 
         public Bitmap getImagePart(Rectangle rec){
