@@ -85,6 +85,13 @@ namespace DebugLoggerClass
         /// </summary>
         public void Write(string line)
         {
+            // A line from a worker thread is written by the window's own thread; under Mono a
+            // text box changed from another thread stops the whole display.
+            if (debugOutText.InvokeRequired)
+            {
+                debugOutText.BeginInvoke(new MethodInvoker(delegate { Write(line); }));
+                return;
+            }
             Access.WaitOne();
             try
             {

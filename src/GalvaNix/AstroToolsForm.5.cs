@@ -612,6 +612,8 @@ namespace GalvaNix
             {
                 MessageBox.Show(ex.ToString());
             }
+            // The settings are restored: from now on the camera is simply not connected.
+            set_AstroToolStatus(AJTDefinitions.AJTDefs.AstroToolsStatus.Disconnected);
         }
     }
 }
