@@ -37,6 +37,9 @@ namespace GalvaNix.Tests
             Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Path.Combine(Home, ".config"));
             Environment.SetEnvironmentVariable("XDG_DATA_HOME", Path.Combine(Home, ".local", "share"));
             Directory.SetCurrentDirectory(AppDomain.CurrentDomain.BaseDirectory);
+            // As the start command does: the exiftool stand-in on the PATH.
+            string stubs = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", "..", "..", "stubs"));
+            Environment.SetEnvironmentVariable("PATH", Path.Combine(stubs, "exiftool") + Path.PathSeparator + Environment.GetEnvironmentVariable("PATH"));
 
             MethodInfo main = typeof(AstroToolsForm).Assembly.GetType("GalvaNix.Program").GetMethod("Main", BindingFlags.Static | BindingFlags.NonPublic);
             ui = new Thread(() => main.Invoke(null, null));
