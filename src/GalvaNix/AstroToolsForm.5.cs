@@ -514,6 +514,7 @@ namespace GalvaNix
             checkBox_ASCOMAutoConnect.Checked = GalvaNix.Properties.Settings.Default.ASCOMAutoConnect;
             checkBox_ASCOMAutoConnectFocuser.Checked = GalvaNix.Properties.Settings.Default.ASCOMAutoConnectFocuser;
             checkBox_ASCOMSimulator.Checked = GalvaNix.Properties.Settings.Default.ASCOM_SIM;
+            checkBox_ASCOM_DisableMovement.Checked = GalvaNix.Properties.Settings.Default.ASCOM_DisableMovement;
 
             this.checkBox_Hide_FOCPOS.Checked = GalvaNix.Properties.Settings.Default.Hide_FOCPOS;
             this.checkBox_Hide_SIS.Checked = GalvaNix.Properties.Settings.Default.Hide_SIS;

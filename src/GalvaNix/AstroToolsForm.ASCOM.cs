@@ -68,6 +68,8 @@ namespace GalvaNix
                 Ascom.disconnectASCOM();
                 showCorrector = false;
                 label_ASCOMConnected.SetNotActive();
+                label_TelSlews.SetNotActive();
+                label_TelTracks.SetNotActive();
                 deactivate_button(button_ASCOMConnect, "Connect");
             }
         }
@@ -75,7 +77,7 @@ namespace GalvaNix
         /// <summary>
         /// AscomClass calls this on its timer thread; it runs on the window's thread. Reads the
         /// telescope position into ascomInfos, which the live view draws with, and shows it on
-        /// the ASCOM tab.
+        /// the ASCOM tab; the lamps Telescope slews and Telescope tracks show the mount's state.
         /// </summary>
         private void ascomTimerHandler()
         {
@@ -90,6 +92,14 @@ namespace GalvaNix
                 textBox_ASCOM_DEC.Text = ascomInfos.decString;
                 textBox_ASCOM_AZ.Text = ascomInfos.azString;
                 textBox_ASCOM_ALT.Text = ascomInfos.altString;
+                if (Ascom.checkSlewing())
+                    label_TelSlews.SetActive();
+                else
+                    label_TelSlews.SetNotActive();
+                if (Ascom.checkTracks())
+                    label_TelTracks.SetActive();
+                else
+                    label_TelTracks.SetNotActive();
             }
         }
 
@@ -102,9 +112,11 @@ namespace GalvaNix
         // The telescope points at the centre of the view.
 
         /// <summary>
-        /// Sky position of a live-view point, with ascomInfos at the centre of the view.
+        /// Sky position of a live-view point, with ascomInfos at the centre of the view. False,
+        /// with a message, while the field of view has no resolution (focal length and camera on
+        /// the Informations tab): the position would not be a number, and the mount is left alone.
         /// </summary>
-        private void getLiveViewCoordinates(out double ra, out double dec, Point point)
+        private bool getLiveViewCoordinates(out double ra, out double dec, Point point)
         {
             double alpha;
             double deltaRaSeconds;
@@ -113,16 +125,21 @@ namespace GalvaNix
             getCoordinates(out ra, out dec, out alpha, out deltaRaSeconds, out deltaDecSeconds,
                            new Point(pictureBox_LiveView.Width / 2, pictureBox_LiveView.Height / 2), point,
                            crossHairRotateAngle, ascomInfos, (double)coordinateSystem.width / (double)pictureBox_LiveView.Width, CamFOV.ResolutionPerPixelDouble);
+            if (CamFOV.ResolutionPerPixelDouble != 0)
+                return true;
+            MessageBox.Show("FoV is not defined: set the focal length and the camera on the Informations tab");
+            showCorrector = false;
+            return false;
         }
 
         /// <summary>
         /// Where the telescope really points when the object drawn at posFrom is seen at posTo:
         /// the centre of the view moved back by the drag.
         /// </summary>
-        private void getAdjustedPosition(out double ra, out double dec)
+        private bool getAdjustedPosition(out double ra, out double dec)
         {
-            getLiveViewCoordinates(out ra, out dec, new Point(pictureBox_LiveView.Width / 2 + posFrom.X - posTo.X,
-                                                              pictureBox_LiveView.Height / 2 + posFrom.Y - posTo.Y));
+            return getLiveViewCoordinates(out ra, out dec, new Point(pictureBox_LiveView.Width / 2 + posFrom.X - posTo.X,
+                                                                     pictureBox_LiveView.Height / 2 + posFrom.Y - posTo.Y));
         }
 
         /// <summary>
@@ -152,7 +169,8 @@ namespace GalvaNix
             double ra;
             double dec;
 
-            getAdjustedPosition(out ra, out dec);
+            if (!getAdjustedPosition(out ra, out dec))
+                return;
             Ascom.setPosition(ra, dec);
             showCorrector = false;
             ascomTimerHandler();
@@ -170,7 +188,8 @@ namespace GalvaNix
             double objectDec;
 
             // The object's position is where it is drawn, taken before the telescope is set.
-            getLiveViewCoordinates(out objectRa, out objectDec, posFrom);
+            if (!getLiveViewCoordinates(out objectRa, out objectDec, posFrom))
+                return;
             getAdjustedPosition(out ra, out dec);
             Ascom.setPosition(ra, dec);
             Ascom.moveToPosition(objectRa, objectDec);
@@ -187,7 +206,8 @@ namespace GalvaNix
             double ra;
             double dec;
 
-            getLiveViewCoordinates(out ra, out dec, posFrom);
+            if (!getLiveViewCoordinates(out ra, out dec, posFrom))
+                return;
             Ascom.syncToPosition(ra, dec);
             showCorrector = false;
             ascomTimerHandler();
@@ -201,7 +221,8 @@ namespace GalvaNix
             double ra;
             double dec;
 
-            getLiveViewCoordinates(out ra, out dec, posTo);
+            if (!getLiveViewCoordinates(out ra, out dec, posTo))
+                return;
             Ascom.moveToPosition(ra, dec);
             showCorrector = false;
             ascomTimerHandler();

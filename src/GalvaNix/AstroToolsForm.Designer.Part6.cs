@@ -547,7 +547,7 @@ namespace GalvaNix
             this.ajtLabel36.Name = "ajtLabel36";
             this.ajtLabel36.Size = new System.Drawing.Size(137, 20);
             this.ajtLabel36.TabIndex = 205;
-            this.ajtLabel36.Text = "Reverse direction";
+            this.ajtLabel36.Text = "";
             // 
             // label110
             // 
