@@ -11,6 +11,9 @@ namespace GalvaNix
     {
         public void SetPicture(Image picture)
         {
+            // The live view thread may still hand in a frame while the window closes.
+            if (this.IsDisposed || this.Disposing)
+                return;
             if (this.InvokeRequired)
             {
                 this.BeginInvoke(new MethodInvoker(delegate { this.Image = picture; }));
