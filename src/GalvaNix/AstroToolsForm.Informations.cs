@@ -94,8 +94,8 @@ namespace GalvaNix
         }
 
         /// <summary>
-        /// A camera type chosen by hand: its sensor gives the coordinate system and the field of
-        /// view. The entries are in Cameratypes order.
+        /// A camera type chosen by hand: its sensor gives the coordinate system (shown as its
+        /// resolution) and the field of view. The entries are in Cameratypes order.
         /// </summary>
         private void comboBox_FOV_CamType_SelectedIndexChanged(object sender, EventArgs e)
         {
@@ -103,6 +103,7 @@ namespace GalvaNix
             Settings.Default.CamType = (int)CamCode;
             Settings.Default.Save();
             GetCoordinateSystem(out coordinateSystem);
+            Label_CamRes.Text = coordinateSystem.width + " x " + coordinateSystem.height;
             update_FOV(this, new EventArgs());
         }
 
