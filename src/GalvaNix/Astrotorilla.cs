@@ -75,6 +75,9 @@ namespace GalvaNix
                 }
 
             }
+            catch (ThreadAbortException) {
+                // stopAstrotortilla ends the listener this way when the window closes.
+            }
             catch (Exception e) {
 
                 System.Windows.Forms.MessageBox.Show("Cannot start Astrotortilla Server: " + e.Message);
