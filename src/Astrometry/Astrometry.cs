@@ -150,8 +150,8 @@ namespace Astrometry
                     // the loop, so once it is true it stays true.
                     if (StarDirection == "Up" && StarAxis == "Left") isFlipped = true;
                     if (StarDirection == "Down" && StarAxis == "Right") isFlipped = true;
-                    if (StarDirection == "Right" && StarAxis == "Up") isFlipped = true;
-                    if (StarDirection == "Left" && StarAxis == "Down") isFlipped = true;
+                    if (StarDirection == "Left" && StarAxis == "Up") isFlipped = true;
+                    if (StarDirection == "Right" && StarAxis == "Down") isFlipped = true;
                     dl.Write("Image flipped: " + isFlipped);
                 }
 
@@ -191,7 +191,11 @@ namespace Astrometry
                 }
                 // If the annotated plot can't be loaded, only a warning is written. The solve
                 // still counts as a success.
-                if (Helper.HelperClass.loadImage(ref img, filename, false, "") == null)
+                // Without WPF (under Mono) the loader throws: that is a plot that can't be loaded.
+                String plot = null;
+                try { plot = Helper.HelperClass.loadImage(ref img, filename, false, ""); }
+                catch (Exception) { }
+                if (plot == null)
                 {
                     dl.Write("Warning: Couldn't load file <" + filename + ">!");
                     return true;
@@ -413,10 +417,10 @@ namespace Astrometry
         {
             try
             {
+                astrometryProcess.Kill();
                 // Kills every bash.exe on the machine by image name, because killing only the
                 // process that was started leaves solve-field running under its shell.
                 Process.Start("taskkill", "/F /IM bash.exe");
-                astrometryProcess.Kill();
             }
             catch (Exception ex)
             {

@@ -484,12 +484,12 @@ namespace GalvaNix {
                 HelperClass.getDeltaRaDecSeconds(out deltaRaSeconds, out deltaDecSeconds, out alpha, ratio, resolution, posFrom, posTo, rotateAngle, Math.Cos(ascomInfos.dec * Math.PI / 180), ascomInfos);
             }
 
-            // RA wraps at 24 h. Below the equator the offset is added, above it subtracted. 23.5 h
-            // + 1 h gives 0.5 h.
+            // The offset is subtracted on both sides of the equator (RA grows to the east), and RA
+            // wraps at 0 h: 0.5 h - 1 h gives 23.5 h.
             if (ascomInfos.dec < 0) {
-                ra = ascomInfos.rightasc + HelperClass.getRaDouble(deltaRaSeconds);
-                if (ra > 24) {
-                    ra -= 24;
+                ra = ascomInfos.rightasc - HelperClass.getRaDouble(deltaRaSeconds);
+                if (ra < 0) {
+                    ra += 24;
                 }
 
                 dec = ascomInfos.dec - HelperClass.getDecDouble(deltaDecSeconds);

@@ -650,7 +650,7 @@ namespace GalvaNix
             if (pixelSize > 0 && solvedFOV.ResolutionPerPixelDouble > 0)
             {
                 // focal length (mm) = pixel size (µm) x 206.265 / (arcsec per pixel)
-                numericUpDown_ITab_FocalLength.Value = (int)(pixelSize / solvedFOV.ResolutionPerPixelDouble * 206.265);
+                numericUpDown_ITab_FocalLength.Value = (int)Math.Round(pixelSize / solvedFOV.ResolutionPerPixelDouble * 206.265);
             }
             checkBox_ITab_Coordinates_CheckedChanged(this, new EventArgs());
 

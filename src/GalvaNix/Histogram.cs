@@ -152,7 +152,7 @@ namespace GalvaNix {
             , ref Point[] curvePoints, Double widthScale, Double heightScale
             , Int32 width, Int32 heightArea)
         {
-            for (UInt32 i = 0; i < hist.Count - 2; i++)
+            for (UInt32 i = 0; i < hist.Count; i++)
             {
 
                 #region calculate
@@ -165,10 +165,10 @@ namespace GalvaNix {
 
             // The last two points go to the bottom corners to close the curve into a polygon that
             // FillPolygon fills down to the baseline.
-            curvePoints[hist.Count - 2].X = width - 1;
-            curvePoints[hist.Count - 2].Y = heightArea - 1;
-            curvePoints[hist.Count - 1].X = 0;
-            curvePoints[hist.Count - 1].Y = heightArea - 1;
+            curvePoints[hist.Count].X = width - 1;
+            curvePoints[hist.Count].Y = heightArea - 1;
+            curvePoints[hist.Count + 1].X = 0;
+            curvePoints[hist.Count + 1].Y = heightArea - 1;
         }
         private Bitmap DrawHistogram(Bitmap histImg
             , Boolean luminance, Boolean red, Boolean green, Boolean blue)
