@@ -131,7 +131,8 @@ namespace GalvaNix
                 {
                     // The picker value, rounds and delay are written into the same file as the
                     // rows, so a later load can restore them.
-                    sequenceTable.SaveSequenceTable(saveFileDialog_Sequence.FileName, this.dateTimePicker_Sequence.Value, (int)this.numericUpDown_SEQ_Rounds.Value, this.DelayTimeValue);
+                    // An unchecked picker is saved as the default DateTime: no start time.
+                    sequenceTable.SaveSequenceTable(saveFileDialog_Sequence.FileName, this.dateTimePicker_Sequence.Checked ? this.dateTimePicker_Sequence.Value : new System.DateTime(), (int)this.numericUpDown_SEQ_Rounds.Value, this.DelayTimeValue);
                 }
                 catch (System.Exception exc)
                 {
@@ -296,6 +297,9 @@ namespace GalvaNix
                 }
 
                 System.IO.FileInfo fi = new System.IO.FileInfo(savedFilename);
+                // The preview is made with WPF imaging in a delegate of its own: where WPF is
+                // missing (Mono) loading it fails there, and the photo stays saved without preview.
+                try { new Action(delegate {
                 // DelayCreation with no caching defers decoding until a frame or the preview is
                 // requested below.
                 System.Windows.Media.Imaging.BitmapDecoder bmpDecoder = System.Windows.Media.Imaging.BitmapDecoder.Create(new System.Uri(savedFilename), System.Windows.Media.Imaging.BitmapCreateOptions.DelayCreation, System.Windows.Media.Imaging.BitmapCacheOption.None);
@@ -371,6 +375,8 @@ namespace GalvaNix
                     encoder = null;
                     GC.Collect();
                 }
+                }).Invoke(); }
+                catch (System.IO.FileNotFoundException e) { debugLogger.Write("No preview of " + savedFilename + ": " + e.Message); }
 
             }
             catch (System.Exception e)
@@ -393,18 +399,16 @@ namespace GalvaNix
                 this.pictureBox_SIS_Preview.SetPicture(this.QualarexScreen);
             }
 
-            // The last outstanding frame clears the shot and bulb flags and restores the previous
-            // tool state. The counter is clamped at 0 so a stray extra decrement cannot leave it
-            // negative.
+            // The last outstanding frame clears the shot and bulb flags, which ends the processing
+            // phase; the sequence goes on (stop_SEQ restores the previous tool state). The counter
+            // is clamped at 0 so a stray extra decrement cannot leave it negative.
             if ((--photocount) <= 0)
             {
                 this.shotActive = false;
                 if (bulbActive == true)
                 { this.bulbActive = false; }
                 this.loadPhoto = 1;
-                this.recover_LastAstroToolStatus();
                 photocount = 0;
-                this.label_SEQActive.SetNotActive(null);
             }
         }
         //***********************************************************************//

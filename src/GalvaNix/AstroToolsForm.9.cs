@@ -446,6 +446,8 @@ namespace GalvaNix
                 checkBox_FocusAutoManual.Enabled = true;
             }
             label_SEQActive.SetNotActive(null);
+            if (StatusAstroTools == AstroToolsStatus.Bulb_SEQ)
+                recover_LastAstroToolStatus();
             enable_datagridView(dataGridView_SEQ_Shooting);
             enable_button(button_ConnectEOS);
             activate_button(button_ConnectEOS, "Disconnect EOS");

@@ -34,7 +34,8 @@ namespace GalvaNix
 				
 						// The bulb must be released through the same path that opened it: the SDK
 						// when live view is usable and mode 0, mode 1 for serial, anything else
-						// for parallel.
+						// for parallel. Only an open bulb is released.
+						if (exposureStatus == ExposureStatus.bulbActive)
 						if (!noLiveViewModel && serialParallelMode==0)
 							Cam.BulbStop();
 						else if (serialParallelMode==1)
@@ -301,6 +302,8 @@ namespace GalvaNix
 							this.start_SEQ();
 							bulbActive=true;
 							exposureStatus = ExposureStatus.bulbActive;							
+							// With a start delay nothing is exposed yet: the wait handler starts the first exposure.
+							if (this.DelayTimeValue > 0) { bulbActive = false; exposureStatus = ExposureStatus.waitActive; }
 						}
 						else
 						{
@@ -315,6 +318,7 @@ namespace GalvaNix
 							}
 							this.start_SEQ();
 							exposureStatus = ExposureStatus.shotActive;
+							if (this.DelayTimeValue > 0) { shotActive = false; exposureStatus = ExposureStatus.waitActive; }
 						}
 						// Rounds count down from the up-down value, so the shown round is total
 						// minus remaining plus one.
@@ -381,6 +385,7 @@ namespace GalvaNix
 						case ExposureStatus.processingActive:
 						case ExposureStatus.waitActive:
 							sequenceTable.setStatusActualEntry("Sequence canceled", Color.White);
+							if (exposureStatus == ExposureStatus.bulbActive)
 							if (!noLiveViewModel && serialParallelMode==0)
 							{
 								Cam.BulbStop();
@@ -466,6 +471,7 @@ namespace GalvaNix
 						// Shoot Mode acheived reset counter. 
 						TakenBulbExposureTime = 0;
 						measured_time = 0.0;
+						seqInfo.PhotosRemaining--;
 						debugLogger.Write("Shot exposure time reached (secs) " + ExposureTimeValue);
 						if (noiseReduction >0)
 							ExposureTimeValue = ExposureTimeValue + ExposureTimeValue + SAVEDURATION; // SAVEDURATION hardcoded

@@ -71,11 +71,21 @@ namespace PHD
 			{
 				if (m_socPHD.Connected)
 				{
+					label.Text = "PHD: not connected";
+					button.Enabled = false;
+					m_socPHD.Shutdown(SocketShutdown.Both);
 				}
 			}
 			catch (Exception ex)
 			{
 
+			}
+			finally
+			{
+				// A socket once connected or refused cannot connect again: the next phdConnect
+				// takes a new one.
+				m_socPHD.Close();
+				m_socPHD = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.IP);
 			}
 		}
 

@@ -35,10 +35,17 @@ namespace PHDServer
             using (NetworkStream stream = client.GetStream())
             {
                 int command;
-                while ((command = stream.ReadByte()) >= 0)
+                try
                 {
-                    byte answer = Handle((PHDCommandsEnum)command);
-                    stream.WriteByte(answer);
+                    while ((command = stream.ReadByte()) >= 0)
+                    {
+                        byte answer = Handle((PHDCommandsEnum)command);
+                        stream.WriteByte(answer);
+                    }
+                }
+                catch (System.IO.IOException)
+                {
+                    // A client that ends without closing (reset) leaves as one that closes.
                 }
             }
             Console.WriteLine("client disconnected");

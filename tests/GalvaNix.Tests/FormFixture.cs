@@ -57,7 +57,11 @@ namespace GalvaNix.Tests
             }
             if (Form == null)
                 throw new InvalidOperationException("The main window did not open: " + string.Join(" | ", Messages));
-            Run(() => { });
+            // Mono posts every WindowsFormsSynchronizationContext through one control made on the
+            // first thread that made a control; after a test that made controls on its own thread,
+            // the window's posts (the camera's events) would go to that thread. As in the program,
+            // they go to the window's thread.
+            Run(() => typeof(WindowsFormsSynchronizationContext).GetField("invoke_control", BindingFlags.Static | BindingFlags.NonPublic)?.SetValue(null, Form));
         }
 
         static List<Form> OpenForms()
