@@ -272,6 +272,7 @@ namespace GalvaNix.Tests
                 Assert.True(app.WaitFor(() => seen("client connected") == 2));
                 Click("button_SEQ_StartStop");
                 Assert.True(app.WaitFor(() => seen("client disconnected") == 2, 40));
+                Assert.True(app.WaitFor(() => app.Form.StatusAstroTools == AJTDefs.AstroToolsStatus.Connected));
                 Assert.Equal(2, seen("client connected"));
                 Assert.Equal(3, seen("MSG_MOVE1"));
                 Assert.Equal(2, Directory.GetFiles(folder, "*.JPG").Length);
