@@ -490,11 +490,11 @@ namespace GalvaNix
 									LVToDotsWidthRatio *= (float)this.pictureBox_Focus.Width / (float)myWork.Width;
 									if (this.focusMode != AJTDefs.FocusColorEnum.RGB_Lines)
 									{
-										this.pictureBox_Focus.Image = this.Focus.Draw_Focus(myWork, HelperClass.ResizeBitmap(myWork, this.pictureBox_Focus.Width, this.pictureBox_Focus.Width), this.focusRotate, this.focusAngle, this.focusMode, LVToDotsWidthRatio, this.outline, this.smoothing, 10, ref LVPhoto, this.FocusDisplayMode, (double)this.pictureBox_Focus.Width / (double)this.pictureBox_Focus.Height, ref this.resetFocusValues, ref this.actFocusValue, ref this.actHeightValue, this.CamFOV.ResolutionPerPixelDouble, Color.Red, true, ref this.starFound, this.zoomFactor);
+										this.pictureBox_Focus.SetPicture(this.Focus.Draw_Focus(myWork, HelperClass.ResizeBitmap(myWork, this.pictureBox_Focus.Width, this.pictureBox_Focus.Width), this.focusRotate, this.focusAngle, this.focusMode, LVToDotsWidthRatio, this.outline, this.smoothing, 10, ref LVPhoto, this.FocusDisplayMode, (double)this.pictureBox_Focus.Width / (double)this.pictureBox_Focus.Height, ref this.resetFocusValues, ref this.actFocusValue, ref this.actHeightValue, this.CamFOV.ResolutionPerPixelDouble, Color.Red, true, ref this.starFound, this.zoomFactor));
 									}
 									else
 									{
-										this.pictureBox_Focus.Image = this.Focus.Draw_Focus_RGB_lines(myWork, HelperClass.ResizeBitmap(myWork, this.pictureBox_Focus.Width, this.pictureBox_Focus.Width), this.focusRotate, this.focusAngle, this.focusMode, LVToDotsWidthRatio, this.outline, this.smoothing, 10, ref LVPhoto, this.FocusDisplayMode, (double)this.pictureBox_Focus.Width / (double)this.pictureBox_Focus.Height, ref this.resetFocusValues, ref this.actFocusValue, ref this.actHeightValue, this.CamFOV.ResolutionPerPixelDouble, Color.Red, true, ref this.starFound, this.zoomFactor);
+										this.pictureBox_Focus.SetPicture(this.Focus.Draw_Focus_RGB_lines(myWork, HelperClass.ResizeBitmap(myWork, this.pictureBox_Focus.Width, this.pictureBox_Focus.Width), this.focusRotate, this.focusAngle, this.focusMode, LVToDotsWidthRatio, this.outline, this.smoothing, 10, ref LVPhoto, this.FocusDisplayMode, (double)this.pictureBox_Focus.Width / (double)this.pictureBox_Focus.Height, ref this.resetFocusValues, ref this.actFocusValue, ref this.actHeightValue, this.CamFOV.ResolutionPerPixelDouble, Color.Red, true, ref this.starFound, this.zoomFactor));
 									}
 									// Losing the star clears the lock, so the frame stops chasing
 									// noise.
@@ -766,7 +766,7 @@ namespace GalvaNix
 							{
 								// When zoom is off the focus box shows its default image, because
 								// focus is measured only in zoom.
-								this.pictureBox_Focus.Image = (Image)this.resources.GetObject("pictureBox_Focus.Image");
+								this.pictureBox_Focus.SetPicture((Image)this.resources.GetObject("pictureBox_Focus.Image"));
 								if (!this.LVShowPhoto)
 								{
 									LVPhoto = this.stackLVImage(LVPhoto, this.stackExposures, this.noiseLevelLV, this.stackLVAverage);
@@ -935,7 +935,7 @@ namespace GalvaNix
 			{
 				this.pictureBox_LiveView.SetPicture(this.QualarexScreen);
 			}
-			this.pictureBox_Focus.Image = (Image)this.resources.GetObject("pictureBox_Focus.Image");
+			this.pictureBox_Focus.SetPicture((Image)this.resources.GetObject("pictureBox_Focus.Image"));
 			this.pictureBox_zoomPosition.SetPicture(new Bitmap(this.pictureBox_zoomPosition.Width, this.pictureBox_zoomPosition.Height));
 			this.LVThreadRunning = false;
 			this.hideButtonCrossHairRotate();
@@ -948,7 +948,7 @@ namespace GalvaNix
 			this.comboBox_LVPicSource.Enabled = true;
 			this.markedStar = false;
 			this.Focus.StopSound();
-			this.pictureBox_Focus.Image = (Image)this.resources.GetObject("pictureBox_Focus.Image");
+			this.pictureBox_Focus.SetPicture((Image)this.resources.GetObject("pictureBox_Focus.Image"));
 			// Zoom is switched off through its button handler so the button state follows. A
 			// loadPhoto of -1 skips this step.
 			if (this.zoomActive && !this.LVShowPhoto && this.loadPhoto != -1)
