@@ -494,11 +494,13 @@ namespace Canon_EOS
         }
 
         /// <summary>
-        /// Autofocus: the camera focuses in live view.
+        /// Autofocus: the camera focuses in live view. A camera that has shut down is left alone,
+        /// as the form's disconnect after a lost connection asks it to.
         /// </summary>
         public void SetAFAutoFocusMode()
         {
-            Check(EDSDK.EdsSendCommand(camera, EDSDK.CameraCommand_DoEvfAf, (int)EDSDK.EvfAf_ON));
+            if (connected)
+                Check(EDSDK.EdsSendCommand(camera, EDSDK.CameraCommand_DoEvfAf, (int)EDSDK.EvfAf_ON));
         }
 
         #endregion

@@ -107,7 +107,7 @@ namespace GalvaNix
 							}
 							else
 							{
-								focusMode = AJTDefs.autoFocusMode.stage2;
+								focusMode = AJTDefs.autoFocusMode.stage3;
 							}
 							break;
 						case AJTDefs.autoFocusMode.stage3:

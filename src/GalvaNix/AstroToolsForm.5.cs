@@ -200,6 +200,8 @@ namespace GalvaNix
             // Original picture box sizes are kept so later resizing or zooming can return to the
             // layout from the designer.
             origLVSize = new Rectangle(0, 0, pictureBox_LiveView.Width, pictureBox_LiveView.Height);
+            // The live view's Resize handler ran in InitializeComponent, before origLVSize was set.
+            zoomPositionFrameSizeLV = new Rectangle(0, 0, 70, 50);
             origImageSize = new Rectangle(0, 0, pictureBox_Image.Width, pictureBox_Image.Height);
             origQCSize = new Rectangle(0, 0, pictureBox_QC_Corner_Center.Width, pictureBox_QC_Corner_Center.Height);
             origSSSize = new Rectangle(0, 0, pictureBox_SIS_Preview.Width, pictureBox_SIS_Preview.Height);

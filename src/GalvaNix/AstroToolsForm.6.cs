@@ -138,7 +138,11 @@ namespace GalvaNix
 						// themselves.
 						if ((this.lvFlippedHorizontal && !this.flippedHz) || this.flippHzOnce)
 						{
-							bitmapLive.RotateFlip(RotateFlipType.RotateNoneFlipX);
+							// Under Mono (libgdiplus) a bitmap drawn by Graphics is not flipped in
+							// place, a clone of it is.
+							Bitmap unflipped = bitmapLive;
+							(bitmapLive = (Bitmap)unflipped.Clone()).RotateFlip(RotateFlipType.RotateNoneFlipX);
+							unflipped.Dispose();
 							this.flippedHz = true;
 							this.flippHzOnce = false;
 						}
@@ -146,7 +150,9 @@ namespace GalvaNix
 						{
 							// Rotate180FlipX mirrors the image vertically: a 180 degree turn
 							// followed by a horizontal mirror.
-							bitmapLive.RotateFlip(RotateFlipType.Rotate180FlipX);
+							Bitmap unflipped = bitmapLive;
+							(bitmapLive = (Bitmap)unflipped.Clone()).RotateFlip(RotateFlipType.Rotate180FlipX);
+							unflipped.Dispose();
 							this.flippedVt = true;
 							this.flippVtOnce = false;
 						}

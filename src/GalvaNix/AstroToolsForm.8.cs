@@ -429,6 +429,8 @@ namespace GalvaNix
             //look for and remove the event of comboBox_TV
             this.comboBox_SIS_TV.SelectedIndexChanged -= new System.EventHandler(this.comboBox_SIS_TV_SelectedIndexChanged);
             this.comboBox_LV_TV.SelectedIndexChanged -= new System.EventHandler(this.comboBox_LV_TV_SelectedIndexChanged);
+            // The Av list is rebuilt below; its new data source would send the first Av to the camera.
+            this.comboBox_LV_AV.SelectedIndexChanged -= new System.EventHandler(this.comboBox_LV_AV_SelectedIndexChanged);
 
             try
             {
@@ -459,6 +461,7 @@ namespace GalvaNix
             //back add of eventhanler
             this.comboBox_SIS_TV.SelectedIndexChanged += new System.EventHandler(this.comboBox_SIS_TV_SelectedIndexChanged);
             this.comboBox_LV_TV.SelectedIndexChanged += new System.EventHandler(this.comboBox_LV_TV_SelectedIndexChanged);
+            this.comboBox_LV_AV.SelectedIndexChanged += new System.EventHandler(this.comboBox_LV_AV_SelectedIndexChanged);
 
             debugLogger.Write("Tv value has changed by camera");
         }
@@ -762,6 +765,9 @@ namespace GalvaNix
                 System.IO.StreamReader reader = new System.IO.StreamReader(savedFilename);
                 reader.Read();
 
+                // The preview is made with WPF imaging in a delegate of its own: where WPF is
+                // missing (Mono) it fails there, and the catch below shows the error.
+                new Action(delegate {
                 System.Windows.Media.Imaging.BitmapDecoder bmpDecoder = System.Windows.Media.Imaging.BitmapDecoder.Create(new System.Uri(savedFilename), System.Windows.Media.Imaging.BitmapCreateOptions.DelayCreation, System.Windows.Media.Imaging.BitmapCacheOption.None);
                 using (System.IO.MemoryStream memory = new System.IO.MemoryStream())
                 {
@@ -812,6 +818,7 @@ namespace GalvaNix
                     encoder = null;
                     GC.Collect();
                 }
+                }).Invoke();
 
                 debugLogger.Write("Image saved in file " + savedFilename);
                 button_GetFileInfo.Enabled = true;

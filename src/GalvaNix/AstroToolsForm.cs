@@ -38,11 +38,11 @@ namespace GalvaNix
         int focusAngle;
         int focusRotate;
         /// <summary>
-        /// The two file counters start at different values, 0 and 1. Changing either start value
-        /// shifts the numbers used in file names.
+        /// The pictures of the sequence and of single shots still being handled; both start at 0,
+        /// so that the first picture updates the window and its end restores the status.
         /// </summary>
         int photocount = 0;     //No. of image for filenameprocedure
-        int photoSIScount = 1;  //No. of image for filenameprocedure
+        int photoSIScount = 0;  //No. of image for filenameprocedure
 
         System.Drawing.Rectangle zoomPositionFrame;
         System.Drawing.Point framePosition;
