@@ -352,6 +352,9 @@ namespace GalvaNix
             // Switches off the WinForms cross-thread check for the whole process, so timer and
             // worker threads can touch controls without an exception being raised.
             Control.CheckForIllegalCrossThreadCalls = false;
+            // The exposure timer's handlers change many controls each second: they run on the
+            // window's thread, where Mono's controls can be changed safely.
+            BulbTimer.SynchronizingObject = this;
 
             // The position of each entry is its SelectedIndex, so these lists must keep their
             // order.

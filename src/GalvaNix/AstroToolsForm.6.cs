@@ -889,7 +889,8 @@ namespace GalvaNix
 						this.deactivate_button(this.button_LiveView, "Start LV");
 						this.Cam.StopLiveView();
 						this.Cam.setLVflag(false);
-						MessageBox.Show("Error: Live View unstable. Press button <Disconnect EOS>, Turn off camera, put out battery, restart camera and program");
+						// Shown by the window's thread: a message box of this thread's own deadlocks Mono's X11 driver.
+						this.BeginInvoke(new Action(() => MessageBox.Show("Error: Live View unstable. Press button <Disconnect EOS>, Turn off camera, put out battery, restart camera and program")));
 						this.debugLogger.Write("Error: Live View unstable. Press button <Disconnect EOS>, Turn off camera, put out battery, restart camera and program");
 						break;
 					}
@@ -912,7 +913,7 @@ namespace GalvaNix
 						{
 							this.set_AstroToolStatus(AJTDefs.AstroToolsStatus.Disconnected);
 						}
-						MessageBox.Show(ex2.ToString());
+						this.BeginInvoke(new Action(() => MessageBox.Show(ex2.ToString())));
 						this.debugLogger.Write(ex2.ToString());
 						break;
 					}

@@ -28,6 +28,11 @@ namespace GalvaNix.Tests
         public CameraJobTests(FormFixture app)
         {
             this.app = app;
+            // The buttons act only on the tab shown, as for the user: the jobs begin on Live View.
+            app.Run(() => app.Control<TabControl>("tabControl_AstroTools").SelectedIndex = 0);
+            // The debug window rebuilds its whole text for each line: emptied, it leaves the
+            // window as quick as after a start, whatever the tests before have logged.
+            app.Run(() => app.Form.debugLogger.Clear());
         }
 
         public void Dispose()

@@ -26,6 +26,9 @@ namespace GalvaNix.Tests
         public SequenceTests(FormFixture app)
         {
             this.app = app;
+            // As after a start: the debug window, which rebuilds its whole text for each line, is
+            // empty, so that a long log of earlier tests does not hold up the exposure timer.
+            app.Run(() => app.Form.debugLogger.Clear());
             Directory.CreateDirectory(folder);
             TabControl tabs = app.Control<TabControl>("tabControl_AstroTools");
             tab = app.Run(() => tabs.SelectedTab);
