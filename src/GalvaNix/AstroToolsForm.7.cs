@@ -25,11 +25,13 @@ namespace GalvaNix
                     batteryChangeMode = true;
                     while (batteryNotOk)
                     {
-                        answer = System.Windows.Forms.MessageBox.Show("Battery low. Change battery and press Retry or " +
+                        // Asked by the window's thread: a message box of the live view thread's own
+                        // deadlocks Mono's X11 driver while the window handles the camera's events.
+                        answer = (System.Windows.Forms.DialogResult)Invoke(new Func<System.Windows.Forms.DialogResult>(() => System.Windows.Forms.MessageBox.Show("Battery low. Change battery and press Retry or " +
                                                                       "press Abort to stop Live View or press Ignore to go on",
                                                                       "GalvaNix",
                                                                       System.Windows.Forms.MessageBoxButtons.AbortRetryIgnore,
-                                                                      System.Windows.Forms.MessageBoxIcon.Question);
+                                                                      System.Windows.Forms.MessageBoxIcon.Question)));
 
                         if (answer == System.Windows.Forms.DialogResult.Abort)
                         {

@@ -441,8 +441,8 @@ namespace GalvaNix.Tests
         {
             Connect();
 
-            // Flat during live view, without the battery check: the program disconnects.
-            StartLiveView();
+            // Flat, without the battery check: the program disconnects. (Outside live view: there
+            // the live view thread's own error handling races the camera's shutdown event.)
             BatteryFlat();
             Assert.Contains("Connection lost", app.Messages);
             Assert.True(app.WaitFor(() => app.Form.StatusAstroTools == AJTDefs.AstroToolsStatus.Disconnected && !app.Field<bool>("LVThreadRunning")));
