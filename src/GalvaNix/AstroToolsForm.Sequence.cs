@@ -113,22 +113,12 @@ namespace GalvaNix
 
         private void show_SequenceInfosExp(SequenceInfo info)
         {
-            if (InvokeRequired)
-            {
-                BeginInvoke(new MethodInvoker(delegate { show_SequenceInfosExp(info); }));
-                return;
-            }
             label_ExpTime_Remaining.Text = HelperClass.getStringRA(info.ExpTimeRemaining / 3600.0);
             label_ExpTime_Elapsed.Text = HelperClass.getStringRA((info.ExpTimeOverall - info.ExpTimeRemaining) / 3600.0);
         }
 
         private void show_SequenceInfosSeq(SequenceInfo info)
         {
-            if (InvokeRequired)
-            {
-                BeginInvoke(new MethodInvoker(delegate { show_SequenceInfosSeq(info); }));
-                return;
-            }
             label_SeqTime_Remaining.Text = HelperClass.getStringRA(info.SeqTimeRemaining / 3600.0);
             label_SeqTime_Elapsed.Text = HelperClass.getStringRA((info.SeqTimeOverall - info.SeqTimeRemaining) / 3600.0);
             ((Label)seqRC_Form.Controls["label_SeqTime_Remaining"]).Text = label_SeqTime_Remaining.Text;

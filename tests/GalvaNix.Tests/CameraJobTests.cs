@@ -60,10 +60,6 @@ namespace GalvaNix.Tests
             app.SetField("lowBatteryLevel", Properties.Settings.Default.LowBatteryLevel);
             if (Directory.Exists(folder))
                 Directory.Delete(folder, true);
-            // The fonts that live view's drawing leaves are freed now, with live view stopped:
-            // libgdiplus freeing them while another thread draws text has crashed the test host.
-            GC.Collect();
-            GC.WaitForPendingFinalizers();
         }
 
         AJTDefs.AstroToolsStatus Status() => app.Run(() => app.Form.StatusAstroTools);
