@@ -1308,7 +1308,7 @@ namespace FenlaZo
 
         /// <summary>
         /// Builds the catalogue query box around the pointing. DEC extends FovRect / 1.5 each way
-        /// and RA extends FovRect / 2. RA is in hours while FovRect is divided the same way. If the
+        /// and RA extends FovRect / 2, turned into hours of RA at that declination. If the
         /// box touches either pole, the full RA range 0 to 24 is used because every hour meets
         /// there. RA values below 0 or above 24 are not wrapped.
         /// </summary>
@@ -1316,8 +1316,9 @@ namespace FenlaZo
         {
             double decHigh = ascomInfos.dec + (fovInfos.FovRectDouble / 1.5);
             double decLow = ascomInfos.dec - (fovInfos.FovRectDouble / 1.5);
-            double raHigh = ascomInfos.rightasc + (fovInfos.FovRectDouble / 2);
-            double raLow = ascomInfos.rightasc - (fovInfos.FovRectDouble / 2);
+            double raHalf = fovInfos.FovRectDouble / 2 / 15 / Math.Cos(ascomInfos.dec * Math.PI / 180);
+            double raHigh = ascomInfos.rightasc + raHalf;
+            double raLow = ascomInfos.rightasc - raHalf;
 
             if (decHigh >= 90)
             {

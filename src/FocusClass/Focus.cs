@@ -650,12 +650,12 @@ namespace FocusClass
                         for (int w = rowArray.GetLength(0) - 2; w >= 0; w--)
                         {
                             //find right stopbar
-                            if (rowArray[w] < middle)
+                            if (rowArray[w] > middle)
                             {
                                 if (rowArray[w] != 0.0F)
-                                    rightRow = w + 1 * (((rowArray[w] / middle + middle / rowArray[w]) / 2));
+                                    rightRow = w + 1 * (((rowArray[w + 1] / middle + middle / rowArray[w]) / 2));
                                 else
-                                    rightRow = w + 1 / (rowArray[w] / middle);
+                                    rightRow = w + 1 / (rowArray[w + 1] / middle);
 
                                 break;
                             }

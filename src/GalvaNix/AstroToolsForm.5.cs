@@ -354,7 +354,7 @@ namespace GalvaNix
             Control.CheckForIllegalCrossThreadCalls = false;
             // The exposure timer's handlers change many controls each second: they run on the
             // window's thread, where Mono's controls can be changed safely.
-            BulbTimer.SynchronizingObject = this;
+            BulbTimer.SynchronizingObject = new TimerTickHandOver(this, BulbTimer);
 
             // The position of each entry is its SelectedIndex, so these lists must keep their
             // order.
@@ -620,6 +620,41 @@ namespace GalvaNix
             }
             // The settings are restored: from now on the camera is simply not connected.
             set_AstroToolStatus(AJTDefinitions.AJTDefs.AstroToolsStatus.Disconnected);
+        }
+
+        /// <summary>
+        /// Hands a timer's ticks to the window's thread. While that thread is busy the ticks wait
+        /// there; one queued before the timer was stopped or started again (each handler change
+        /// comes between the two) then does nothing.
+        /// </summary>
+        class TimerTickHandOver : System.ComponentModel.ISynchronizeInvoke
+        {
+            // The timer's mark of its current run: a new one at each start, none once stopped.
+            static readonly System.Reflection.FieldInfo run = typeof(System.Timers.Timer).GetField("cookie", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+            readonly Control window;
+            readonly System.Timers.Timer timer;
+
+            public TimerTickHandOver(Control window, System.Timers.Timer timer)
+            {
+                this.window = window;
+                this.timer = timer;
+            }
+
+            public bool InvokeRequired { get { return window.InvokeRequired; } }
+
+            public IAsyncResult BeginInvoke(Delegate method, object[] args)
+            {
+                object queuedIn = run.GetValue(timer);
+                return window.BeginInvoke(new MethodInvoker(delegate
+                {
+                    if (queuedIn != null && queuedIn == run.GetValue(timer))
+                        method.DynamicInvoke(args);
+                }));
+            }
+
+            public object EndInvoke(IAsyncResult result) { return window.EndInvoke(result); }
+
+            public object Invoke(Delegate method, object[] args) { return window.Invoke(method, args); }
         }
     }
 }

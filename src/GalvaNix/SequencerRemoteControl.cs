@@ -20,7 +20,6 @@ namespace GalvaNix
             this.Text = "GalvaNix Sequence";
             this.FormBorderStyle = FormBorderStyle.FixedToolWindow;
             this.ShowInTaskbar = false;
-            this.TopMost = true;
             this.StartPosition = FormStartPosition.CenterScreen;
             this.BackColor = Color.Black;
             this.Font = new Font("Microsoft Sans Serif", 12F);

@@ -1,4 +1,5 @@
 using System.Linq;
+using System.Reflection;
 using AJTDefinitions;
 using Xunit;
 
@@ -65,6 +66,23 @@ namespace GalvaNix.Tests
                 Assert.Contains("NGC 7789", names);
                 Assert.DoesNotContain("Schedar", names);
             }
+        }
+
+        [Fact]
+        public void ObjectsDrawnAroundThePointingAreThoseOfTheField()
+        {
+            // A 60D at 50 mm (25 degrees wide) on M42: the region that the overlays draw from.
+            var sky = new AscomInfos();
+            sky.rightasc = 5.588;
+            sky.dec = -5.391;
+            object[] args = { null, sky, AJTFOV.FOV.CalculateFoV((int)AJTDefs.Cameratypes.Canon_60D, 50) };
+            typeof(FenlaZo.DisplayInfoClass).GetMethod("calculateSearchRegion", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(new FenlaZo.DisplayInfoClass(), args);
+            var names = Loaded().GetObjects((AJTDefs.objectSearchRegion)args[0]).Select(o => o.name).ToList();
+            Assert.Contains("Rigel", names);
+            Assert.Contains("M78", names);
+            // Ophiuchus, at 17-18 hours, is on the other side of the sky.
+            Assert.DoesNotContain("Cebalrai", names);
+            Assert.DoesNotContain("M14", names);
         }
     }
 }

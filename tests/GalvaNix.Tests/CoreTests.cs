@@ -120,6 +120,9 @@ namespace GalvaNix.Tests
             double focusValue = 0, height = 0;
             focus.Draw_Focus(star, new Bitmap(star), 0, 0, AJTDefs.FocusColorEnum.RGB, 1f, true, false, 10, ref screen,
                 (int)AJTDefs.FocusDisplayMode.Normal, 1.0, ref reset, ref focusValue, ref height, 2.0, Color.Red, true, ref found, 1);
+            // The outline (on here) measures the star's own width: on the first frame the focus
+            // value, its width above the least seen, is about 0.
+            Assert.InRange(focusValue, 0, 1);
             return focus.minRadiusXValue;
         }
 

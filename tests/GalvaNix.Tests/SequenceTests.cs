@@ -175,6 +175,9 @@ namespace GalvaNix.Tests
             ConnectCamera();
             foreach (string box in boxes)
                 Check(box, true);
+            // As late in a session: the debug window shown, its long log slow to add a line to.
+            Check("checkBox_Debug", true);
+            app.Run(() => app.Form.debugLogger.Write(new string('-', 10000)));
             app.Run(() => app.Control<TextBox>("textBox_SEQ_Object").Text = "M42");
             NewTable(new[] { "Light", "2", "Bulb", "1", "5.6", "800", "1" },
                      new[] { "Dark", "2", "1\"", "1", "5.6", "800", "0" });
@@ -205,7 +208,7 @@ namespace GalvaNix.Tests
             SequenceInfo info = app.Field<SequenceInfo>("seqInfo");
             Assert.Equal(0, info.ExpTimeRemaining);
             Assert.Equal(0, info.PhotosRemaining);
-            foreach (string box in boxes)
+            foreach (string box in boxes.Concat(new[] { "checkBox_Debug" }))
                 Check(box, false);
             app.Run(() => app.Control<TextBox>("textBox_SEQ_Object").Text = "");
         }

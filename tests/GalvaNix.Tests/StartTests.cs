@@ -29,6 +29,10 @@ namespace GalvaNix.Tests
             Assert.Equal(new object[] { "North", "South" }, app.Run(() => app.Control<ComboBox>("combobox_SiteLatitude").Items.Cast<object>().ToArray()));
             // Settings restored: the focus display combo holds its items and the saved choice.
             Assert.Equal(4, app.Run(() => app.Control<ComboBox>("comboBox_FocusDisplay").Items.Count));
+            // Laid out as designed, in the start command's font: the tabs and what they hold are whole.
+            Assert.True(app.Run(() => tabs.Bottom <= app.Form.ClientSize.Height));
+            foreach (string page in new[] { "tabPage_LiveView", "tabPage_SIS" })
+                Assert.True(app.Run(() => app.Control<TabPage>(page).Controls.Cast<Control>().Max(c => c.Bottom) <= app.Control<TabPage>(page).ClientSize.Height));
             Assert.Empty(app.Messages);
         }
     }
