@@ -122,6 +122,9 @@ namespace EDSDKLib
 
     internal sealed class Camera
     {
+        // Holds the last file number from one start to the next, as the camera keeps it; set
+        // before Body, whose constructor reads it.
+        static readonly string pictureNumberFile = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "EDSDK-FileNumber.txt");
         internal static readonly Camera Body = new Camera();
 
         internal const int SensorWidth = 5184, SensorHeight = 3456;
@@ -157,6 +160,8 @@ namespace EDSDKLib
             Allow(EDSDK.PropID_CFn, NoiseReductionCfn, 0, new[] { 0, 1, 2 });
             Allow(EDSDK.PropID_CFn, MirrorLockCfn, 0, new[] { 0, 1 });
             values[Key(EDSDK.PropID_BatteryLevel, 0)] = 100;
+            if (File.Exists(pictureNumberFile))
+                int.TryParse(File.ReadAllText(pictureNumberFile), out pictureNumber);
             new Thread(() =>
             {
                 foreach (Action delivery in events.GetConsumingEnumerable())
@@ -424,6 +429,7 @@ namespace EDSDKLib
                 {
                     exposing = false;
                     picture.Name = "IMG_" + (++pictureNumber % 10000).ToString("0000") + (raw ? ".CR2" : ".JPG");
+                    File.WriteAllText(pictureNumberFile, pictureNumber.ToString());
                     uint saveTo = Value(EDSDK.PropID_SaveTo);
                     IntPtr item = Refs.Add(picture);
                     EDSDK.EdsObjectEventHandler handler = ObjectEvents;
@@ -443,12 +449,14 @@ namespace EDSDKLib
 
         /// <summary>
         /// A live-view frame: the whole sensor, or when zoomed (5 or 10) the part of it at the
-        /// zoom position; at 10 one sensor pixel is one frame pixel. The camera needs a moment
+        /// zoom position, 1/zoom of its width and height, one sensor pixel to a frame pixel (at
+        /// 10, about the size of the program's view). The camera needs a moment
         /// after live view starts before it has frames.
         /// </summary>
         internal uint DownloadEvf(EvfImage frame)
         {
             Rectangle region;
+            Size size = new Size(EvfWidth, EvfHeight);
             int focus;
             lock (sync)
             {
@@ -460,10 +468,11 @@ namespace EDSDKLib
                 region = new Rectangle(0, 0, SensorWidth, SensorHeight);
                 if (zoom != EDSDK.EvfZoom_Fit)
                 {
-                    int width = EvfWidth * 10 / (int)zoom, height = EvfHeight * 10 / (int)zoom;
+                    int width = SensorWidth / (int)zoom, height = SensorHeight / (int)zoom;
                     region = new Rectangle(Math.Min(zoomPosition.x, SensorWidth - width), Math.Min(zoomPosition.y, SensorHeight - height), width, height);
                     frame.ZoomPosition.x = region.X;
                     frame.ZoomPosition.y = region.Y;
+                    size = region.Size;
                 }
                 else
                     frame.ZoomPosition = zoomPosition;
@@ -471,7 +480,7 @@ namespace EDSDKLib
                 frame.ImagePosition.y = region.Y;
                 focus = lens;
             }
-            using (Bitmap image = Sky.Render(EvfWidth, EvfHeight, region, Defocus(focus), 1))
+            using (Bitmap image = Sky.Render(size.Width, size.Height, region, Defocus(focus), 1))
                 image.Save(frame.Stream.File, ImageFormat.Jpeg);
             return EDSDK.EDS_ERR_OK;
         }

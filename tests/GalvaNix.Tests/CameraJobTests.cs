@@ -43,6 +43,8 @@ namespace GalvaNix.Tests
                 app.Call("button_Autofocus_Click", null, EventArgs.Empty);
             if (Status() != AJTDefs.AstroToolsStatus.Disconnected)
             {
+                if (Get<bool>("zoomActive"))
+                    Click("button_Zoom");
                 if (Status() == AJTDefs.AstroToolsStatus.LiveView)
                     Click("button_LiveView");
                 app.WaitFor(() => !app.Field<bool>("LVThreadRunning"));
@@ -97,6 +99,10 @@ namespace GalvaNix.Tests
             Assert.True(app.WaitFor(() => app.Field<Bitmap>("lastLVImage") != before && app.Form.StatusAstroTools == AJTDefs.AstroToolsStatus.LiveView));
             if (!zoom)
                 return;
+            // On the brightest star of the whole view, as its user zooms (the zoom frame is white).
+            Assert.True(WaitForNewView());
+            Point star = app.Run(() => Brightest(new Bitmap(app.Control<PictureBox>("pictureBox_LiveView").Image), 255));
+            Mouse(star.X, star.Y);
             Click("button_Zoom");
             Assert.True(app.WaitFor(() => ReadOnCamera(EDSDK.PropID_Evf_Zoom) == 10));
         }
@@ -153,8 +159,8 @@ namespace GalvaNix.Tests
         /// <summary>
         /// The brightest grey pixel of a picture (overlays are coloured), away from its border.
         /// </summary>
-        static Point Brightest(Bitmap p) => (from y in Enumerable.Range(40, p.Height - 80) from x in Enumerable.Range(40, p.Width - 80)
-                                             let c = p.GetPixel(x, y) where c.R == c.G && c.G == c.B orderby c.R descending select new Point(x, y)).First();
+        static Point Brightest(Bitmap p, int below = 256) => (from y in Enumerable.Range(40, p.Height - 80) from x in Enumerable.Range(40, p.Width - 80)
+                                             let c = p.GetPixel(x, y) where c.R == c.G && c.G == c.B && c.R < below orderby c.R descending select new Point(x, y)).First();
 
         /// <summary>
         /// The brightest level of each band of 4 columns of a picture scaled to the view's size:

@@ -32,6 +32,7 @@ namespace GalvaNix.Tests
 
         public void Dispose()
         {
+            cam.SetZoomFit();
             cam.StopLiveView();
             cam.CloseCamSession();
             Directory.Delete(folder, true);
@@ -147,8 +148,9 @@ namespace GalvaNix.Tests
                 Assert.Equal(new Size(1056, 704), whole.Size);
             cam.SetZoomPosition(position);
             cam.SetZoom(10);
+            // A tenth of the sensor, one sensor pixel to a frame pixel.
             using (Bitmap zoomed = NextFrame())
-                Assert.Equal(new Size(1056, 704), zoomed.Size);
+                Assert.Equal(new Size(518, 345), zoomed.Size);
             cam.GetImagePosition(out position);
 
             Assert.Equal(2000, position.x);
