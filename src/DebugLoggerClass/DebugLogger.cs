@@ -15,7 +15,7 @@ namespace DebugLoggerClass
         Form debugWindow = new Form();
         RichTextBox debugOutText = new RichTextBox();
         /// <summary>
-        /// Binary semaphore so that only one caller at a time rebuilds the text in Write.
+        /// Binary semaphore so that only one caller at a time writes the text in Write.
         /// </summary>
         Semaphore Access = new Semaphore(1, 1);
 
@@ -79,9 +79,8 @@ namespace DebugLoggerClass
         }
 
         /// <summary>
-        /// Appends "&lt;local time&gt;: line" and scrolls to the end. The whole text is rebuilt on
-        /// each call, so cost grows with the log size. Any exception is swallowed and the semaphore
-        /// is still released.
+        /// Appends "&lt;local time&gt;: line" and scrolls to the end. Any exception is swallowed
+        /// and the semaphore is still released.
         /// </summary>
         public void Write(string line)
         {
@@ -95,8 +94,8 @@ namespace DebugLoggerClass
             Access.WaitOne();
             try
             {
-                debugOutText.Text = debugOutText.Text + DateTime.Now.ToString() + ": " + line + "\n";
-                debugOutText.SelectionStart = debugOutText.Text.Length;
+                debugOutText.AppendText(DateTime.Now.ToString() + ": " + line + "\n");
+                debugOutText.SelectionStart = debugOutText.TextLength;
                 debugOutText.ScrollToCaret();
             }
             catch (Exception)

@@ -1307,16 +1307,16 @@ namespace FenlaZo
         }
 
         /// <summary>
-        /// Builds the catalogue query box around the pointing. DEC extends FovRect / 1.5 each way
-        /// and RA extends FovRect / 2, turned into hours of RA at that declination. If the
-        /// box touches either pole, the full RA range 0 to 24 is used because every hour meets
-        /// there. RA values below 0 or above 24 are not wrapped.
+        /// Builds the catalogue query box around the pointing. DEC extends r = FovRect / 1.5 each
+        /// way and RA asin(sin r / cos dec), in hours: the RA half-width of the circle of radius r
+        /// around the pointing. If the box touches either pole, the full RA range 0 to 24 is used
+        /// because every hour meets there. RA values below 0 or above 24 are not wrapped.
         /// </summary>
         private void calculateSearchRegion(out AJTDefinitions.AJTDefs.objectSearchRegion searchRegion, AJTDefinitions.AscomInfos ascomInfos, AJTDefinitions.FieldOfView fovInfos)
         {
             double decHigh = ascomInfos.dec + (fovInfos.FovRectDouble / 1.5);
             double decLow = ascomInfos.dec - (fovInfos.FovRectDouble / 1.5);
-            double raHalf = fovInfos.FovRectDouble / 2 / 15 / Math.Cos(ascomInfos.dec * Math.PI / 180);
+            double raHalf = Math.Asin(Math.Min(1, Math.Sin(fovInfos.FovRectDouble / 1.5 * Math.PI / 180) / Math.Cos(ascomInfos.dec * Math.PI / 180))) * 12 / Math.PI;
             double raHigh = ascomInfos.rightasc + raHalf;
             double raLow = ascomInfos.rightasc - raHalf;
 

@@ -332,8 +332,8 @@ namespace GalvaNix
 										int radD = this.zoomPositionPointCalculated.x - this.imagePosition.x - (int)((double)this.origLVSize.Width / (double)this.zoomFactor / 2.0);
 										int centerD = this.zoomPositionPointCalculated.y - this.imagePosition.y - (int)((double)this.origLVSize.Height / (double)this.zoomFactor / 2.0);
 										// stackLVAverage is always 0 in this scope. The crop is
-										// skipped only when both offsets are exactly 0.
-										if (radD != stackLVAverage || centerD != stackLVAverage)
+										// skipped only at zoom factor 1 with both offsets exactly 0.
+										if (radD != stackLVAverage || centerD != stackLVAverage || this.zoomFactor > 1)
 										{
 											if (LVPhoto != null)
 											{

@@ -7,7 +7,8 @@
 // Where the environment variable GALVANIX_SKY_IMAGE names an image file, the camera sees that
 // picture instead, blurred by the lens the same way. Its battery runs down by 1 % per minute of
 // live view or exposure; at 0 % the camera closes the session and sends the shutdown event, and
-// the next camera list finds it with a fresh battery.
+// the next camera list finds it with a fresh battery. A 300D/350D bulb cable on LPT1 or LPT2 (the
+// InpOut stand-in's data registers) opens its shutter while it holds any data pin.
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
@@ -141,8 +142,8 @@ namespace EDSDKLib
         readonly Dictionary<long, int[]> allowed = new Dictionary<long, int[]>();
         readonly BlockingCollection<Action> events = new BlockingCollection<Action>();
         SynchronizationContext context;
-        Timer battery;
-        bool open, exposing;
+        Timer battery, cable;
+        bool open, exposing, cableBulb;
         int lens = BestFocus + 30, pictureNumber, busySeconds;
         DateTime liveViewSince, bulbSince;
         EDSDK.EdsPoint zoomPosition;
@@ -236,6 +237,8 @@ namespace EDSDKLib
                 open = true;
                 if (battery == null)
                     battery = new Timer(_ => Drain(), null, 1000, 1000);
+                if (cable == null)
+                    cable = new Timer(_ => FollowCable(), null, 10, 10);
             }
             return EDSDK.EDS_ERR_OK;
         }
@@ -250,6 +253,32 @@ namespace EDSDKLib
                 values[Key(EDSDK.PropID_Evf_OutputDevice, 0)] = 0;
             }
             return EDSDK.EDS_ERR_OK;
+        }
+
+        [DllImport("libinpout32.so")]
+        static extern short Inp32(short address);
+
+        /// <summary>
+        /// The 300D/350D bulb cable on the parallel port (the data registers of LPT1 and LPT2 in
+        /// the InpOut stand-in): while any data pin is held the shutter is open, as in the
+        /// camera's own bulb, and when it drops the picture is delivered as that bulb's.
+        /// </summary>
+        void FollowCable()
+        {
+            bool held = Inp32(0x378) != 0 || Inp32(0x278) != 0;
+            lock (sync)
+            {
+                if (held && open && !exposing)
+                {
+                    exposing = cableBulb = true;
+                    bulbSince = DateTime.Now;
+                }
+                else if (!held && cableBulb)
+                {
+                    cableBulb = false;
+                    Develop((DateTime.Now - bulbSince).TotalSeconds, 0);
+                }
+            }
         }
 
         bool LiveView

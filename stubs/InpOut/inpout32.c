@@ -4,6 +4,8 @@
  * 300D/350D through a parallel bulb cable. GalvaNix.exe.config maps inpout32.dll to this
  * library under Mono. It keeps the data registers of LPT1 (0x378) and LPT2 (0x278), and where
  * Linux has the port (/dev/parport0, /dev/parport1, ppdev driver) it writes the register there.
+ * The stand-in camera (stubs/EDSDK) reads these registers: while any data pin is held, the
+ * camera on the cable exposes.
  */
 #include <fcntl.h>
 #include <sys/ioctl.h>

@@ -30,9 +30,6 @@ namespace GalvaNix.Tests
             this.app = app;
             // The buttons act only on the tab shown, as for the user: the jobs begin on Live View.
             app.Run(() => app.Control<TabControl>("tabControl_AstroTools").SelectedIndex = 0);
-            // The debug window rebuilds its whole text for each line: emptied, it leaves the
-            // window as quick as after a start, whatever the tests before have logged.
-            app.Run(() => app.Form.debugLogger.Clear());
         }
 
         public void Dispose()
@@ -57,6 +54,7 @@ namespace GalvaNix.Tests
                 app.Control<ComboBox>("comboBox_ParPin").SelectedIndex = 0;
                 app.Control<RadioButton>("radioButton_serPar_None").Checked = true;
                 app.Control<CheckBox>("checkBox_checkLowBattery").Checked = false;
+                app.Control<CheckBox>("checkBox_Debug").Checked = false;
                 app.Control<TextBox>("textBox_SIS_RootFolder").Text = Properties.Settings.Default.SIS_Path = "";
             });
             app.SetField("lowBatteryLevel", Properties.Settings.Default.LowBatteryLevel);
@@ -99,9 +97,10 @@ namespace GalvaNix.Tests
             Assert.True(app.WaitFor(() => app.Field<Bitmap>("lastLVImage") != before && app.Form.StatusAstroTools == AJTDefs.AstroToolsStatus.LiveView));
             if (!zoom)
                 return;
-            // On the brightest star of the whole view, as its user zooms (the zoom frame is white).
-            Assert.True(WaitForNewView());
-            Point star = app.Run(() => Brightest(new Bitmap(app.Control<PictureBox>("pictureBox_LiveView").Image), 255));
+            // On the brightest star of the whole view, as its user zooms (the zoom frame is white),
+            // once the camera's frames show the sky.
+            Point star = Point.Empty;
+            Assert.True(app.WaitFor(() => { Bitmap view = new Bitmap(app.Control<PictureBox>("pictureBox_LiveView").Image); star = Brightest(view, 255); return view.GetPixel(star.X, star.Y).R > 100; }, 5));
             Mouse(star.X, star.Y);
             Click("button_Zoom");
             Assert.True(app.WaitFor(() => ReadOnCamera(EDSDK.PropID_Evf_Zoom) == 10));
@@ -159,17 +158,17 @@ namespace GalvaNix.Tests
         /// <summary>
         /// The brightest grey pixel of a picture (overlays are coloured), away from its border.
         /// </summary>
-        static Point Brightest(Bitmap p, int below = 256) => (from y in Enumerable.Range(40, p.Height - 80) from x in Enumerable.Range(40, p.Width - 80)
+        static Point Brightest(Bitmap p, int below = 256, int border = 40) => (from y in Enumerable.Range(border, p.Height - 2 * border) from x in Enumerable.Range(border, p.Width - 2 * border)
                                              let c = p.GetPixel(x, y) where c.R == c.G && c.G == c.B && c.R < below orderby c.R descending select new Point(x, y)).First();
 
         /// <summary>
-        /// The brightest level of each band of 4 columns of a picture scaled to the view's size:
-        /// where its stars lie across it.
+        /// The brightest grey level of each band of 4 columns of a picture scaled to the view's
+        /// size: where its stars lie across it.
         /// </summary>
         static int[] Bands(Bitmap picture)
         {
             using (Bitmap small = new Bitmap(picture, 516, 344))
-                return Enumerable.Range(0, 129).Select(band => Enumerable.Range(4 * band, 4).SelectMany(x => Enumerable.Range(0, 344).Select(y => (int)small.GetPixel(x, y).G)).Max()).ToArray();
+                return Enumerable.Range(0, 129).Select(band => Enumerable.Range(4 * band, 4).SelectMany(x => Enumerable.Range(0, 344).Select(y => small.GetPixel(x, y))).Where(c => c.R == c.G && c.G == c.B).Max(c => (int)c.G)).ToArray();
         }
 
         static int Difference(Bitmap a, Bitmap b) => Bands(a).Zip(Bands(b), (p, q) => Math.Abs(p - q)).Sum();
@@ -265,6 +264,29 @@ namespace GalvaNix.Tests
                 Assert.True(app.WaitFor(() => app.Field<EDSDK.EdsPoint>("zoomPositionPointCalculated").x == point.X, 5));
             Click("button_MultiView");
             Click("button_ZPClear");
+
+            // At 5x the view is the middle fifth of the camera's frame (its corner is sent 1/10
+            // of the view's size before the centre), magnified, with the clicked star in it; a
+            // click on the star while zoomed marks it there and the view stays so (the star's disk
+            // is some 20 pixels wide).
+            Click("button_Zoom");
+            Scroll("trackBar_zoomFactor", 5);
+            Assert.True(WaitForNewView());
+            Point star = app.Run(() => Brightest(new Bitmap(app.Control<PictureBox>("pictureBox_LiveView").Image), 255));
+            Mouse(star.X, star.Y);
+            Click("button_Zoom");
+            Assert.True(app.WaitFor(() => ReadOnCamera(EDSDK.PropID_Evf_Zoom) == 10 && !app.Field<bool>("zoomPositionChanged")));
+            Assert.True(WaitForNewView() && WaitForNewView());
+            frame = app.Run(() => (Bitmap)app.Field<Bitmap>("lastLVImage").Clone());
+            view = app.Run(() => new Bitmap(app.Control<PictureBox>("pictureBox_LiveView").Image));
+            Assert.True(Difference(view, new Bitmap(frame.Clone(new Rectangle(0, 0, 103, 68), frame.PixelFormat), 516, 344)) < Difference(view, frame) / 2);
+            star = Brightest(view, 255, 2);
+            Mouse(star.X, star.Y);
+            Assert.True(app.WaitFor(() => app.Field<bool>("markedStar") && !app.Field<bool>("zoomPositionChanged")));
+            Assert.True(WaitForNewView() && WaitForNewView());
+            Point marked = app.Run(() => Brightest(new Bitmap(app.Control<PictureBox>("pictureBox_LiveView").Image), 255, 2));
+            Assert.True(Math.Abs(marked.X - star.X) <= 20 && Math.Abs(marked.Y - star.Y) <= 20);
+            Click("button_ResZoomFactor");
 
             app.Run(() => app.Control<NumericUpDown>("numericUpDown_Exposure").Value = 3);
             Assert.True(app.WaitFor(() => app.Field<uint>("numberOfImages") == 3, 5));
@@ -407,20 +429,26 @@ namespace GalvaNix.Tests
                 app.Control<ComboBox>("comboBox_ParPin").SelectedItem = "D3";
             });
             Shoot("Bulb", "2", set: true);
+            // As late in a session: a long log, the debug window shown.
+            app.Run(() => { for (int i = 0; i < 1000; i++) app.Form.debugLogger.Write("Live View thread running"); });
+            app.Run(() => app.Control<CheckBox>("checkBox_Debug").Checked = true);
 
-            // The cable holds data pin D3 of LPT1 (0x378) for the bulb's two seconds.
+            // The cable holds data pin D3 of LPT1 (0x378) for the bulb's two seconds; the camera on
+            // it exposes while it is held, and its picture is downloaded into the folder.
+            var held = System.Threading.Tasks.Task.Run(() =>
+            {
+                while (Inp32(0x378) != 8)
+                    Thread.Sleep(5);
+                DateTime start = DateTime.Now;
+                while (Inp32(0x378) != 0)
+                    Thread.Sleep(5);
+                return (DateTime.Now - start).TotalSeconds;
+            });
             Click("button_SIS_StartStop");
-            DateTime start = DateTime.Now;
-            Assert.Equal(8, Inp32(0x378));
-            while (Inp32(0x378) != 0 && DateTime.Now < start.AddSeconds(5))
-                Thread.Sleep(50);
-            Assert.InRange((DateTime.Now - start).TotalSeconds, 1.7, 2.8);
-            // The stand-in camera makes no picture for a cable: the wait for it is ended by hand.
-            Assert.StartsWith("Processing", Text("button_SIS_StartStop"));
-            Click("button_SIS_StartStop");
-            Assert.Equal("Get Picture", Text("button_SIS_StartStop"));
-
-            Assert.Empty(Directory.GetFiles(folder));
+            Assert.True(held.Wait(10000));
+            Assert.InRange(held.Result, 2.0, 2.2);
+            Assert.True(app.WaitFor(() => app.Control<Button>("button_SIS_StartStop").Text == "Get Picture", 30));
+            Assert.Single(Directory.GetFiles(folder));
         }
 
         /// <summary>

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using AJTDefinitions;
@@ -71,18 +72,26 @@ namespace GalvaNix.Tests
         [Fact]
         public void ObjectsDrawnAroundThePointingAreThoseOfTheField()
         {
-            // A 60D at 50 mm (25 degrees wide) on M42: the region that the overlays draw from.
-            var sky = new AscomInfos();
-            sky.rightasc = 5.588;
-            sky.dec = -5.391;
-            object[] args = { null, sky, AJTFOV.FOV.CalculateFoV((int)AJTDefs.Cameratypes.Canon_60D, 50) };
-            typeof(FenlaZo.DisplayInfoClass).GetMethod("calculateSearchRegion", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(new FenlaZo.DisplayInfoClass(), args);
-            var names = Loaded().GetObjects((AJTDefs.objectSearchRegion)args[0]).Select(o => o.name).ToList();
+            // A 60D at 50 mm (25 degrees wide): the region that the overlays draw from.
+            List<string> Region(double rightasc, double dec)
+            {
+                var sky = new AscomInfos();
+                sky.rightasc = rightasc;
+                sky.dec = dec;
+                object[] args = { null, sky, AJTFOV.FOV.CalculateFoV((int)AJTDefs.Cameratypes.Canon_60D, 50) };
+                typeof(FenlaZo.DisplayInfoClass).GetMethod("calculateSearchRegion", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(new FenlaZo.DisplayInfoClass(), args);
+                return Loaded().GetObjects((AJTDefs.objectSearchRegion)args[0]).Select(o => o.name).ToList();
+            }
+            var names = Region(5.588, -5.391);
             Assert.Contains("Rigel", names);
             Assert.Contains("M78", names);
             // Ophiuchus, at 17-18 hours, is on the other side of the sky.
             Assert.DoesNotContain("Cebalrai", names);
             Assert.DoesNotContain("M14", names);
+            // On NGC 7789, M103 stands in the field's corner nearer the pole, beside Ruchbah.
+            names = Region(23.95, 56.7);
+            Assert.Contains("M103", names);
+            Assert.Contains("Ruchbah", names);
         }
     }
 }

@@ -26,9 +26,6 @@ namespace GalvaNix.Tests
         public SequenceTests(FormFixture app)
         {
             this.app = app;
-            // As after a start: the debug window, which rebuilds its whole text for each line, is
-            // empty, so that a long log of earlier tests does not hold up the exposure timer.
-            app.Run(() => app.Form.debugLogger.Clear());
             Directory.CreateDirectory(folder);
             TabControl tabs = app.Control<TabControl>("tabControl_AstroTools");
             tab = app.Run(() => tabs.SelectedTab);
@@ -175,9 +172,7 @@ namespace GalvaNix.Tests
             ConnectCamera();
             foreach (string box in boxes)
                 Check(box, true);
-            // As late in a session: the debug window shown, its long log slow to add a line to.
             Check("checkBox_Debug", true);
-            app.Run(() => app.Form.debugLogger.Write(new string('-', 10000)));
             app.Run(() => app.Control<TextBox>("textBox_SEQ_Object").Text = "M42");
             NewTable(new[] { "Light", "2", "Bulb", "1", "5.6", "800", "1" },
                      new[] { "Dark", "2", "1\"", "1", "5.6", "800", "0" });
@@ -185,6 +180,16 @@ namespace GalvaNix.Tests
             Form remote = app.Field<Form>("seqRC_Form");
             Click("button_SEQ_StartStop");
             Assert.Equal(AJTDefs.AstroToolsStatus.Bulb_SEQ, app.Form.StatusAstroTools);
+            // As in a busy session: the window's thread now and then 2.5 s behind, while the
+            // exposure timer's ticks queue up on it.
+            new Thread(() =>
+            {
+                while (app.Form.StatusAstroTools == AJTDefs.AstroToolsStatus.Bulb_SEQ)
+                {
+                    app.Form.BeginInvoke(new Action(() => Thread.Sleep(2500)));
+                    Thread.Sleep(4000);
+                }
+            }).Start();
             Assert.True(app.WaitFor(() => remote.Controls["label_SeqAction"].Text.StartsWith("Next photo starts in")));
             Assert.True(app.WaitFor(() => app.Form.StatusAstroTools == AJTDefs.AstroToolsStatus.Connected, 120));
 
