@@ -78,6 +78,8 @@ namespace GalvaNix.Tests
 
         void Choose(string combo, object item) => app.Run(() => app.Control<ComboBox>(combo).SelectedItem = item);
 
+        Bitmap View() => app.Run(() => new Bitmap(app.Control<PictureBox>("pictureBox_LiveView").Image));
+
         bool WaitForNewView()
         {
             Image shown = app.Run(() => app.Control<PictureBox>("pictureBox_LiveView").Image);
@@ -100,7 +102,7 @@ namespace GalvaNix.Tests
             // On the brightest star of the whole view, as its user zooms (the zoom frame is white),
             // once the camera's frames show the sky.
             Point star = Point.Empty;
-            Assert.True(app.WaitFor(() => { Bitmap view = new Bitmap(app.Control<PictureBox>("pictureBox_LiveView").Image); star = Brightest(view, 255); return view.GetPixel(star.X, star.Y).R > 100; }, 5));
+            Assert.True(app.WaitFor(() => { Bitmap view = View(); star = Brightest(view, 255); return view.GetPixel(star.X, star.Y).R > 100; }, 5));
             Mouse(star.X, star.Y);
             Click("button_Zoom");
             Assert.True(app.WaitFor(() => ReadOnCamera(EDSDK.PropID_Evf_Zoom) == 10));
@@ -244,7 +246,7 @@ namespace GalvaNix.Tests
             Bitmap frame = app.Run(() => (Bitmap)app.Field<Bitmap>("lastLVImage").Clone());
             Bitmap mirrored = (Bitmap)frame.Clone();
             mirrored.RotateFlip(RotateFlipType.RotateNoneFlipX);
-            Bitmap view = app.Run(() => new Bitmap(app.Control<PictureBox>("pictureBox_LiveView").Image));
+            Bitmap view = View();
             Assert.True(Difference(view, mirrored) < Difference(view, frame) / 2);
             Click("button_LV_FlipHorizontal");
             app.Run(() => app.Control<ComboBox>("comboBox_Crosshair").SelectedIndex = 0);
@@ -272,19 +274,19 @@ namespace GalvaNix.Tests
             Click("button_Zoom");
             Scroll("trackBar_zoomFactor", 5);
             Assert.True(WaitForNewView());
-            Point star = app.Run(() => Brightest(new Bitmap(app.Control<PictureBox>("pictureBox_LiveView").Image), 255));
+            Point star = Brightest(View(), 255);
             Mouse(star.X, star.Y);
             Click("button_Zoom");
             Assert.True(app.WaitFor(() => ReadOnCamera(EDSDK.PropID_Evf_Zoom) == 10 && !app.Field<bool>("zoomPositionChanged")));
             Assert.True(WaitForNewView() && WaitForNewView());
             frame = app.Run(() => (Bitmap)app.Field<Bitmap>("lastLVImage").Clone());
-            view = app.Run(() => new Bitmap(app.Control<PictureBox>("pictureBox_LiveView").Image));
+            view = View();
             Assert.True(Difference(view, new Bitmap(frame.Clone(new Rectangle(0, 0, 103, 68), frame.PixelFormat), 516, 344)) < Difference(view, frame) / 2);
             star = Brightest(view, 255, 2);
             Mouse(star.X, star.Y);
             Assert.True(app.WaitFor(() => app.Field<bool>("markedStar") && !app.Field<bool>("zoomPositionChanged")));
             Assert.True(WaitForNewView() && WaitForNewView());
-            Point marked = app.Run(() => Brightest(new Bitmap(app.Control<PictureBox>("pictureBox_LiveView").Image), 255, 2));
+            Point marked = Brightest(View(), 255, 2);
             Assert.True(Math.Abs(marked.X - star.X) <= 20 && Math.Abs(marked.Y - star.Y) <= 20);
             Click("button_ResZoomFactor");
 
@@ -322,7 +324,7 @@ namespace GalvaNix.Tests
             Thread.Sleep(1000);
             Scroll("trackBar_Angle", 0);
             app.Run(() => app.Control<CheckBox>("checkBox_LockFrameToStar").Checked = true);
-            Point star = app.Run(() => Brightest(new Bitmap(app.Control<PictureBox>("pictureBox_LiveView").Image)));
+            Point star = Brightest(View());
             Mouse(star.X + 3, star.Y - 2);
 
             // Locked to the star, the frame moves from where it was marked onto it.
