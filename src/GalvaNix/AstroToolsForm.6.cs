@@ -243,7 +243,7 @@ namespace GalvaNix
 									this.multiviewSpeedFrame = 0;
 								}
 							}
-							if (this.zoomPositionChanged && this.zoomActive)
+							if ((this.zoomPositionChanged || this.zoomFactorChanged) && this.zoomActive)
 							{
 								// This loop nudges the calculated zoom centre one pixel per pass
 								// until the visible window lies inside the sensor width. Each pass

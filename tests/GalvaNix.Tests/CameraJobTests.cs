@@ -273,7 +273,7 @@ namespace GalvaNix.Tests
             // is some 20 pixels wide).
             Click("button_Zoom");
             Scroll("trackBar_zoomFactor", 5);
-            Assert.True(WaitForNewView());
+            Assert.True(WaitForNewView() && WaitForNewView());
             Point star = Brightest(View(), 255);
             Mouse(star.X, star.Y);
             Click("button_Zoom");
@@ -288,7 +288,11 @@ namespace GalvaNix.Tests
             Assert.True(WaitForNewView() && WaitForNewView());
             Point marked = Brightest(View(), 255, 2);
             Assert.True(Math.Abs(marked.X - star.X) <= 20 && Math.Abs(marked.Y - star.Y) <= 20);
+            // Lowered to 1x while zoomed, the camera's frame is placed anew: no black band.
             Click("button_ResZoomFactor");
+            Assert.True(WaitForNewView() && WaitForNewView() && WaitForNewView());
+            view = View();
+            Assert.Contains(from y in Enumerable.Range(0, 20) from x in Enumerable.Range(0, 20) select view.GetPixel(x, y).R, r => r > 0);
 
             app.Run(() => app.Control<NumericUpDown>("numericUpDown_Exposure").Value = 3);
             Assert.True(app.WaitFor(() => app.Field<uint>("numberOfImages") == 3, 5));
