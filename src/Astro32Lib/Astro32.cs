@@ -1,5 +1,6 @@
 using System;
 using System.Runtime.InteropServices;
+using System.Text;
 
 namespace Astro32Lib
 {
@@ -46,11 +47,11 @@ namespace Astro32Lib
         [DllImport("Astro32.dll")]
         public static extern double delta_t(double mjd);
         [DllImport("Astro32.dll")]
-        public static extern void fmt_mjd(string buf,
+        public static extern void fmt_mjd(StringBuilder buf,
                                               double mjd,
                                               long pref);
         [DllImport("Astro32.dll")]
-        public static extern void fmt_sexa(string buf,
+        public static extern void fmt_sexa(StringBuilder buf,
                                                double val,
                                                long w,
                                                long fracbase);
@@ -116,13 +117,13 @@ namespace Astro32Lib
         [DllImport("Astro32.dll")]
         public static extern void rnd_second(ref double t);
         [DllImport("Astro32.dll")]
-        public static extern long tz_name(string buf,
+        public static extern long tz_name(StringBuilder buf,
                                               long pref);
         [DllImport("Astro32.dll")]
         public static extern void unrefract(double pr,
                                                 double tr,
                                                 double aa,
-                                                double ta);
+                                                ref double ta);
         [DllImport("Astro32.dll")]
         public static extern void utc_gst(double mjd,
                                               double utc,
