@@ -38,7 +38,7 @@ namespace GalvaNix
                 if (value != _GlobalBackColor)
                 {
                     _GlobalBackColor = value;
-                    GlobalBackColorChanged(null, new System.EventArgs());
+                    GlobalBackColorChanged?.Invoke(null, new System.EventArgs());
                 }
                 
             }
@@ -66,7 +66,7 @@ namespace GalvaNix
                 // There is no equality check here, so every assignment is broadcast to all
                 // instances.
                 _GlobalFlatStyle = value;
-                GlobalFlatStyleChanged(null, new System.EventArgs());
+                GlobalFlatStyleChanged?.Invoke(null, new System.EventArgs());
             }
         }
 
@@ -75,6 +75,7 @@ namespace GalvaNix
 
             this.BackColor = _GlobalBackColor;
             this.ForeColor = _GlobalForeColor;
+            this.FlatStyle = _GlobalFlatStyle;
 
             // Subscribing to a static event keeps this control reachable from the class, so
             // Dispose must remove the handler.
