@@ -34,7 +34,7 @@ namespace GalvaNix
                 if (value != _GlobalBackColor)
                 {
                     _GlobalBackColor = value;
-                    GlobalBackColorChanged(null, new System.EventArgs());
+                    GlobalBackColorChanged?.Invoke(null, new System.EventArgs());
                 }
 
             }
@@ -51,7 +51,7 @@ namespace GalvaNix
                 if (value != _GlobalForeColor)
                 {
                     _GlobalForeColor = value;
-                    GlobalForeColorChanged(null, new System.EventArgs());
+                    GlobalForeColorChanged?.Invoke(null, new System.EventArgs());
                 }
             }
         }
@@ -66,7 +66,7 @@ namespace GalvaNix
             {
                 // Raised on every assignment, even when the style is unchanged.
                 _GlobalFlatStyle = value;
-                GlobalFlatStyleChanged(null, new System.EventArgs());
+                GlobalFlatStyleChanged?.Invoke(null, new System.EventArgs());
             }
         }
 
