@@ -46,7 +46,7 @@ namespace GalvaNix
                 if (value != _GlobalForeColor)
                 {
                     _GlobalForeColor = value;
-                    GlobalForeColorChanged.Invoke(null, new System.EventArgs());
+                    GlobalForeColorChanged?.Invoke(null, new System.EventArgs());
                 }
             }
         }
@@ -141,7 +141,7 @@ namespace GalvaNix
                 if (value != _GlobalBackColor)
                 {
                     _GlobalBackColor = value;
-                    GlobalBackColorChanged.Invoke(null, new System.EventArgs());
+                    GlobalBackColorChanged?.Invoke(null, new System.EventArgs());
                 }
 
             }
@@ -158,7 +158,7 @@ namespace GalvaNix
                 if (value != _GlobalBackGroundColor)
                 {
                     _GlobalBackGroundColor = value;
-                    GlobalBackGroundColorChanged.Invoke(null, new System.EventArgs());
+                    GlobalBackGroundColorChanged?.Invoke(null, new System.EventArgs());
                 }
 
             }
@@ -175,7 +175,7 @@ namespace GalvaNix
                 if (value != _GlobalForeColor)
                 {
                     _GlobalForeColor = value;
-                    GlobalForeColorChanged.Invoke(null, new System.EventArgs());
+                    GlobalForeColorChanged?.Invoke(null, new System.EventArgs());
                 }
             }
         }
@@ -212,12 +212,13 @@ namespace GalvaNix
             // Column headers use the inverted pair, a Red bar with Maroon text by default.
             // EnableHeadersVisualStyles must stay false, or the theme draws the headers and
             // ignores these colours.
+            DefaultStyle = DefaultStyle.Clone();
             DefaultStyle.BackColor = _GlobalForeColor;
             DefaultStyle.ForeColor = _GlobalBackColor;
             this.ColumnHeadersDefaultCellStyle = DefaultStyle;
 
             //Row header
-            this.RowHeadersDefaultCellStyle = DefaultStyle;
+            this.RowHeadersDefaultCellStyle = this.DefaultCellStyle.Clone();
         
         }
 
@@ -377,7 +378,7 @@ namespace GalvaNix
                 if (value != _GlobalBackColor)
                 {
                     _GlobalBackColor = value;
-                    GlobalBackColorChanged.Invoke(null, new System.EventArgs());
+                    GlobalBackColorChanged?.Invoke(null, new System.EventArgs());
                 }
 
             }
@@ -394,7 +395,7 @@ namespace GalvaNix
                 if (value != _GlobalTabPageBackColor)
                 {
                     _GlobalTabPageBackColor = value;
-                    GlobalTabPageBackColorChanged.Invoke(null, new System.EventArgs());
+                    GlobalTabPageBackColorChanged?.Invoke(null, new System.EventArgs());
                 }
             }
         }
@@ -410,7 +411,7 @@ namespace GalvaNix
                 if (value != _GlobalTabChooserColor)
                 {
                     _GlobalTabChooserColor = value;
-                    GlobalTabChooserColorChanged.Invoke(null, new System.EventArgs());
+                    GlobalTabChooserColorChanged?.Invoke(null, new System.EventArgs());
                 }
             }
         }
@@ -426,7 +427,7 @@ namespace GalvaNix
                 if (value != _GlobalForeColor)
                 {
                     _GlobalForeColor = value;
-                    GlobalForeColorChanged.Invoke(null, new System.EventArgs());
+                    GlobalForeColorChanged?.Invoke(null, new System.EventArgs());
                 }
             }
         }
@@ -595,6 +596,14 @@ namespace GalvaNix
             this.Invalidate();
         }
 
+        protected override void OnSelecting(TabControlCancelEventArgs e)
+        {
+            // A disabled target refuses the selection, whether it came from the mouse or keyboard.
+            if (e.TabPage != null && !e.TabPage.Enabled)
+                e.Cancel = true;
+            base.OnSelecting(e);
+        }
+
         private void AJTTabControl_DrawItem(object sender, DrawItemEventArgs e)
         {
             Brush BackBrush;
@@ -728,9 +737,9 @@ namespace GalvaNix
                 if (nm.code == TCN_SELCHANGING)
                 {
                     // Get new Tab
-                    TabPage tabpage = TestTab(this.PointToClient(Cursor.Position));
-                    // The target tab is found from the cursor position, so when the cursor is over
-                    // no tab the change goes ahead.
+                    TabPage tabpage = (Control.MouseButtons & MouseButtons.Left) != 0 ? TestTab(this.PointToClient(Cursor.Position)) : null;
+                    // For a mouse click the target tab is found from the cursor position; otherwise
+                    // the change goes ahead here and OnSelecting checks the target.
                     if (tabpage != null)
                     {
                         TabPageChangeEventArgs e = new TabPageChangeEventArgs(this.SelectedTab, tabpage);
@@ -775,7 +784,7 @@ namespace GalvaNix
             /// correctly.
             /// </summary>
             public IntPtr HWND;
-            public uint idFrom;
+            public IntPtr idFrom;
             public int code;	// Dec = -552 	(TCN_SELCHANGING)
 
             public override string ToString()
