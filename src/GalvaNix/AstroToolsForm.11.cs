@@ -191,12 +191,15 @@ namespace GalvaNix
                 // multiple of 4, e.g. width 640 gives 1920 bytes with no padding.
                 int divisor = width * sourceData.Height * 3;
 
-                // The new frame is stored in its slot before summing, so it is part of the result,
-                // except on the very first call when numberOfImages is still 0.
+                // The new frame is stored in its slot before summing, so it is part of the result.
                 System.Runtime.InteropServices.Marshal.Copy(sourceData.Scan0, stack[writeIndex], 0, divisor);
 
-                // On the first call numberOfImages is 0, so nothing is summed and the returned
-                // image is all zeros, because targetbytes is written back unchanged.
+                // While the buffer fills, the count is raised to include the slot just written.
+                if (writeIndex >= numberOfImages)
+                {
+                    numberOfImages = writeIndex;
+                    numberOfImages++;
+                }
                 if (numberOfImages > 0)
                 {
                     if (!calcAverage)
