@@ -450,6 +450,9 @@ namespace GalvaNix
             bmp2c.UnlockBits(data2c);
             bmpRes.UnlockBits(dataRes);
 
+            bmp1c.Dispose();
+            bmp2c.Dispose();
+
             return bmpRes;
         }
 
