@@ -32,6 +32,7 @@ namespace GalvaNix
 
 			QCimageTab.setImage(image);
 
+			pictureBox_QC_Corner_Center.MouseDown -= new MouseEventHandler(pictureBox_QC_ZoomActive_MouseDown);
 			pictureBox_QC_Corner_Center.MouseDown += new MouseEventHandler(pictureBox_QC_ZoomActive_MouseDown);
 
 			if (checkbox_QC_fullImage.Checked == false)
@@ -95,6 +96,10 @@ namespace GalvaNix
 			else
 			{
 				pictureBox_QC_Corner_Center.SetPicture(HelperClass.ResizeBitmap((Bitmap)image, pictureBox_QC_Corner_Center.Width, pictureBox_QC_Corner_Center.Height));
+				if (QCImageBackup != null)
+				{
+					QCImageBackup.Dispose();
+				}
 				QCImageBackup = HelperClass.CopyBitmap(image);
 				pictureBox_QC_OverviewZoom.SetPicture(HelperClass.ResizeBitmap(image, pictureBox_QC_OverviewZoom.Width, pictureBox_QC_OverviewZoom.Height));
 				if (calcHistogram)
