@@ -86,6 +86,7 @@ namespace GalvaNix
 				tabControl_AstroTools.Controls.Remove(tabPage_Image);
 				tabControl_AstroTools.Controls.Remove(tabPage_ASCOM);
 				tabControl_AstroTools.Controls.Remove(tabPage_Informations);
+				tabControl_AstroTools.Controls.Remove(tabPage_SIS);
 
 				tabControl_AstroTools.Controls.Add(tabPage_SIS);
 
@@ -125,6 +126,7 @@ namespace GalvaNix
 				tabControl_AstroTools.Controls.Remove(tabPage_Image);
 				tabControl_AstroTools.Controls.Remove(tabPage_ASCOM);
 				tabControl_AstroTools.Controls.Remove(tabPage_Informations);
+				tabControl_AstroTools.Controls.Remove(tabPage_SEQ);
 
 				tabControl_AstroTools.Controls.Add(tabPage_SEQ);
 
@@ -159,6 +161,7 @@ namespace GalvaNix
 				tabControl_AstroTools.Controls.Remove(tabPage_Image);
 				tabControl_AstroTools.Controls.Remove(tabPage_ASCOM);
 				tabControl_AstroTools.Controls.Remove(tabPage_Informations);
+				tabControl_AstroTools.Controls.Remove(tabPage_QC_ViewAngle);
 
 				tabControl_AstroTools.Controls.Add(tabPage_QC_ViewAngle);
 
@@ -188,6 +191,7 @@ namespace GalvaNix
 			{
 				tabControl_AstroTools.Controls.Remove(tabPage_ASCOM);
 				tabControl_AstroTools.Controls.Remove(tabPage_Informations);
+				tabControl_AstroTools.Controls.Remove(tabPage_Image);
 
 				tabControl_AstroTools.Controls.Add(tabPage_Image);
 
@@ -212,6 +216,7 @@ namespace GalvaNix
 			else
 			{
 				tabControl_AstroTools.Controls.Remove(tabPage_Informations);
+				tabControl_AstroTools.Controls.Remove(tabPage_ASCOM);
 
 				tabControl_AstroTools.Controls.Add(tabPage_ASCOM);
 				tabControl_AstroTools.Controls.Add(tabPage_Informations);
