@@ -366,7 +366,7 @@ namespace GalvaNix
 												// same zoom window and resized, so that it overlays
 												// the zoomed photo pixel for pixel before the two
 												// are blended.
-												useBmp = HelperClass.ResizeBitmap(HelperClass.CopyBitmap(this.stackRefImage(this.referencePic, this.stackExposures, this.noiseLevelRefPic), new Rectangle(radD, centerD, (int)((double)this.pictureBox_LiveView.Width / (double)this.zoomFactor), (int)((double)this.pictureBox_LiveView.Height / (double)this.zoomFactor))), this.pictureBox_LiveView.Width, this.pictureBox_LiveView.Height);
+												useBmp = HelperClass.ResizeBitmap(HelperClass.CopyBitmap(this.stackRefImage(this.referencePic, this.stackExposures, this.noiseLevelRefPic), new Rectangle(radD, centerD, (int)((double)this.origLVSize.Width / (double)this.zoomFactor), (int)((double)this.origLVSize.Height / (double)this.zoomFactor))), this.pictureBox_LiveView.Width, this.pictureBox_LiveView.Height);
 												LVPhoto = this.XORingReferencePic(useBmp, LVPhoto, this.fadeValueRefPic);
 											}
 										}
@@ -377,7 +377,7 @@ namespace GalvaNix
 									// pixel sensor and a 1200 pixel frame divide a 2 degree field
 									// by 5, giving 0.4 degrees.
 									this.CamFOVZoom = this.CamFOV.Clone();
-									this.CamFOVZoom.ResolutionPerPixelDouble = this.CamFOVZoom.ResolutionPerPixelDouble / (double)(this.pictureBox_LiveView.Width / LVPhoto.Width);
+									this.CamFOVZoom.ResolutionPerPixelDouble = this.CamFOVZoom.ResolutionPerPixelDouble / ((double)this.pictureBox_LiveView.Width / (double)LVPhoto.Width);
 									this.CamFOVZoom.FovDecDouble = this.CamFOV.FovDecDouble / ((double)this.coordinateSystem.width / (double)LVPhoto.Width);
 									this.CamFOVZoom.FovRectDouble = this.CamFOV.FovRectDouble / ((double)this.coordinateSystem.width / (double)LVPhoto.Width);
 									this.CamFOVZoom.FovDec = HelperClass.getStringDEC(this.CamFOVZoom.FovDecDouble);
@@ -738,11 +738,11 @@ namespace GalvaNix
 								// view.
 								if (this.polarisMarker1.X != 0)
 								{
-									this.display.DrawPoleAlign(LVPhoto, this.CamFOV, this.ascomInfos, this.crossHairRotateAngle, this.polarisMarker1, this.polarisMarker2, this.polarisMarker3, LVPhoto.Width, 8, (double)(1 / this.zoomFactor), new Point(this.zoomPositionPointCalculated.x - (int)((double)this.pictureBox_LiveView.Width / (double)this.zoomFactor / 2.0), this.zoomPositionPointCalculated.y - (int)((double)this.pictureBox_LiveView.Height / (double)this.zoomFactor / 2.0)));
+									this.display.DrawPoleAlign(LVPhoto, this.CamFOV, this.ascomInfos, this.crossHairRotateAngle, this.polarisMarker1, this.polarisMarker2, this.polarisMarker3, LVPhoto.Width, 8, 1.0 / (double)this.zoomFactor, new Point(this.zoomPositionPointCalculated.x - (int)((double)this.pictureBox_LiveView.Width / (double)this.zoomFactor / 2.0), this.zoomPositionPointCalculated.y - (int)((double)this.pictureBox_LiveView.Height / (double)this.zoomFactor / 2.0)));
 								}
 								if (this.poleStarPos1.X != 0)
 								{
-									this.display.DrawPoleAlign(LVPhoto, this.CamFOV, this.ascomInfos, this.crossHairRotateAngle, this.poleStarPos1, this.poleStarPos2, this.poleStarPos3, this.mountStarPos1, this.mountStarPos2, this.mountStarPos3, LVPhoto.Width, 8, (double)(1 / this.zoomFactor), new Point(this.zoomPositionPointCalculated.x - (int)((double)this.pictureBox_LiveView.Width / (double)this.zoomFactor / 2.0), this.zoomPositionPointCalculated.y - (int)((double)this.pictureBox_LiveView.Height / (double)this.zoomFactor / 2.0)));
+									this.display.DrawPoleAlign(LVPhoto, this.CamFOV, this.ascomInfos, this.crossHairRotateAngle, this.poleStarPos1, this.poleStarPos2, this.poleStarPos3, this.mountStarPos1, this.mountStarPos2, this.mountStarPos3, LVPhoto.Width, 8, 1.0 / (double)this.zoomFactor, new Point(this.zoomPositionPointCalculated.x - (int)((double)this.pictureBox_LiveView.Width / (double)this.zoomFactor / 2.0), this.zoomPositionPointCalculated.y - (int)((double)this.pictureBox_LiveView.Height / (double)this.zoomFactor / 2.0)));
 								}
 								myWork2 = HelperClass.ResizeBitmap(workBmp, this.pictureBox_zoomPosition.Width, this.pictureBox_zoomPosition.Height);
 								g2 = Graphics.FromImage(myWork2);
