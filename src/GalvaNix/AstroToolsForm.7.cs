@@ -710,16 +710,22 @@ namespace GalvaNix
                             ascomShotinfos = ascomInfos.Clone();
 
                             bulbActive = true;
-                            // With mirror lock over a serial cable, a short 100 ms pulse raises
+                            // With mirror lock over a serial or parallel cable, a short 100 ms pulse raises
                             // the mirror and the 3 s wait lets vibration settle before the real
                             // exposure starts.
                             if (mirrorLock > 0 && serialParallelMode > 0)
                             {
                                  debugLogger.Write("Mirror Lock enabled. Starting mirror lock");   
                                 debugLogger.Write("Starting mirror lock");
-                                Cam.BulbStart350DSerial((String)comboBox_COM.SelectedItem);
+                                if (serialParallelMode == 1)
+                                    Cam.BulbStart350DSerial((String)comboBox_COM.SelectedItem);
+                                else
+                                    Cam.BulbStart350DParallel((String)comboBox_ParPort.SelectedItem, comboBox_ParPin.SelectedIndex);
                                 System.Threading.Thread.Sleep(100);
-                                Cam.BulbStop350DSerial();
+                                if (serialParallelMode == 1)
+                                    Cam.BulbStop350DSerial();
+                                else
+                                    Cam.BulbStop350DParallel();
                                 System.Threading.Thread.Sleep(3000);
                             }
 

@@ -143,7 +143,7 @@ namespace EDSDKLib
         readonly BlockingCollection<Action> events = new BlockingCollection<Action>();
         SynchronizationContext context;
         Timer battery, cable;
-        bool open, exposing, cableBulb;
+        bool open, exposing, cableBulb, cableHeld, mirrorUp;
         int lens = BestFocus + 30, pictureNumber, busySeconds;
         DateTime liveViewSince, bulbSince;
         EDSDK.EdsPoint zoomPosition;
@@ -261,15 +261,24 @@ namespace EDSDKLib
         /// <summary>
         /// The 300D/350D bulb cable on the parallel port (the data registers of LPT1 and LPT2 in
         /// the InpOut stand-in): while any data pin is held the shutter is open, as in the
-        /// camera's own bulb, and when it drops the picture is delivered as that bulb's.
+        /// camera's own bulb, and when it drops the picture is delivered as that bulb's. With the
+        /// mirror lockup custom function on, a press that finds the mirror down only raises it.
         /// </summary>
         void FollowCable()
         {
             bool held = Inp32(0x378) != 0 || Inp32(0x278) != 0;
             lock (sync)
             {
-                if (held && open && !exposing)
+                bool pressed = held && !cableHeld;
+                cableHeld = held;
+                if (pressed && open && !exposing)
                 {
+                    if (Value(EDSDK.PropID_CFn, MirrorLockCfn) != 0 && !mirrorUp)
+                    {
+                        mirrorUp = true;
+                        return;
+                    }
+                    mirrorUp = false;
                     exposing = cableBulb = true;
                     bulbSince = DateTime.Now;
                 }

@@ -441,20 +441,45 @@ namespace GalvaNix.Tests
 
             // The cable holds data pin D3 of LPT1 (0x378) for the bulb's two seconds; the camera on
             // it exposes while it is held, and its picture is downloaded into the folder.
-            var held = System.Threading.Tasks.Task.Run(() =>
-            {
-                while (Inp32(0x378) != 8)
-                    Thread.Sleep(5);
-                DateTime start = DateTime.Now;
-                while (Inp32(0x378) != 0)
-                    Thread.Sleep(5);
-                return (DateTime.Now - start).TotalSeconds;
-            });
+            var held = Holds(1);
             Click("button_SIS_StartStop");
             Assert.True(held.Wait(10000));
-            Assert.InRange(held.Result, 2.0, 2.2);
+            Assert.InRange(held.Result[0], 2.0, 2.2);
             Assert.True(app.WaitFor(() => app.Control<Button>("button_SIS_StartStop").Text == "Get Picture", 30));
             Assert.Single(Directory.GetFiles(folder));
+
+            // Mirror lockup on the camera: a short press on the same pin raises the mirror first.
+            SetOnCamera(EDSDK.PropID_CFn, 1, 0x60F);
+            Assert.True(app.WaitFor(() => app.Control<AJTLED>("label_MirrorLock").IsActive(), 5));
+            held = Holds(2);
+            Click("button_SIS_StartStop");
+            Assert.True(held.Wait(15000));
+            Assert.InRange(held.Result[0], 0.05, 0.5);
+            Assert.InRange(held.Result[1], 2.0, 2.2);
+            Assert.True(app.WaitFor(() => app.Control<Button>("button_SIS_StartStop").Text == "Get Picture", 30));
+            Assert.Equal(2, Directory.GetFiles(folder).Length);
+            SetOnCamera(EDSDK.PropID_CFn, 0, 0x60F);
+        }
+
+        /// <summary>
+        /// How long each of the next presses holds data pin D3 of LPT1 (0x378), in seconds.
+        /// </summary>
+        static System.Threading.Tasks.Task<double[]> Holds(int presses)
+        {
+            return System.Threading.Tasks.Task.Run(() =>
+            {
+                var seconds = new double[presses];
+                for (int i = 0; i < presses; i++)
+                {
+                    while (Inp32(0x378) != 8)
+                        Thread.Sleep(5);
+                    DateTime start = DateTime.Now;
+                    while (Inp32(0x378) != 0)
+                        Thread.Sleep(5);
+                    seconds[i] = (DateTime.Now - start).TotalSeconds;
+                }
+                return seconds;
+            });
         }
 
         /// <summary>
