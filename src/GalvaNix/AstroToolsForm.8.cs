@@ -940,6 +940,8 @@ namespace GalvaNix
             // Returns the Description attribute of an enum value, or the value's name if it has
             // none. A value not defined in the enum has no field, so GetField returns null here.
             var field = val.GetType().GetField(val.ToString());
+            if (field == null)
+            { return val.ToString(); }
             var attributeArray =
                 (System.ComponentModel.DescriptionAttribute[])field.GetCustomAttributes(typeof(System.ComponentModel.DescriptionAttribute), false);
 
