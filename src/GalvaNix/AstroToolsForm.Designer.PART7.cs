@@ -999,7 +999,7 @@ namespace GalvaNix
       this.Name = "AstroToolsForm";
       this.Text = "GalvaNix for EOS";
       this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.AstroToolsForm_FormClosing);
-      this.MaximumSizeChanged += new System.EventHandler(this.AstroToolsForm_SizeChanged);
+      this.SizeChanged += new System.EventHandler(this.AstroToolsForm_SizeChanged);
       this.groupBox3.ResumeLayout(false);
       this.groupBox3.PerformLayout();
       this.groupBox4.ResumeLayout(false);
