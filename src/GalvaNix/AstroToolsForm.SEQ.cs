@@ -266,9 +266,15 @@ namespace GalvaNix
 								{
 									debugLogger.Write("Mirror Lock enabled. Starting mirror lock");
 									debugLogger.Write("Starting mirror lock");
-									Cam.BulbStart350DSerial((String) this.comboBox_COM.SelectedItem);
+									if (serialParallelMode == 1)
+										Cam.BulbStart350DSerial((String) this.comboBox_COM.SelectedItem);
+									else
+										Cam.BulbStart350DParallel((String)this.comboBox_ParPort.SelectedItem, comboBox_ParPin.SelectedIndex);
 									Thread.Sleep(100);
-									Cam.BulbStop350DSerial(); // there is no extra mirror lock mode for serial, this is true for parallel but not for Serial
+									if (serialParallelMode == 1)
+										Cam.BulbStop350DSerial(); // there is no extra mirror lock mode for serial, this is true for parallel but not for Serial
+									else
+										Cam.BulbStop350DParallel();
 									if (seqActualEntry.Type.Equals("Light"))
 									{
 										string labelString = "Mirror Lock active";
@@ -764,10 +770,16 @@ namespace GalvaNix
 								debugLogger.Write("Mirror Lock enabled. Starting mirror lock");
 								debugLogger.Write("Starting mirror lock");
 
-								Cam.BulbStart350DSerial((String) this.comboBox_COM.SelectedItem);
+								if (serialParallelMode == 1)
+									Cam.BulbStart350DSerial((String) this.comboBox_COM.SelectedItem);
+								else
+									Cam.BulbStart350DParallel((String)this.comboBox_ParPort.SelectedItem, comboBox_ParPin.SelectedIndex);
 								// if sleeptime shorter, it won't work with a small spring/motor
 								Thread.Sleep(100);
-								Cam.BulbStop350DSerial(); // there is no extra mirror lock mode for serial, this is true for parallel but not for Serial
+								if (serialParallelMode == 1)
+									Cam.BulbStop350DSerial(); // there is no extra mirror lock mode for serial, this is true for parallel but not for Serial
+								else
+									Cam.BulbStop350DParallel();
 								if (seqActualEntry.Type.Equals("Light"))
 								{
 									string labelString = "Mirror Lock active";
@@ -806,9 +818,13 @@ namespace GalvaNix
 						}
 					}
 				}
-				catch (Exception)
+				catch (Exception ex)
 				{
 					this.stop_SEQ();
+					exposureStatus = ExposureStatus.noExposure;
+					debugLogger.Write("Sequence stopped. Error " + ex);
+					disable_button(button_SEQ_Pause);
+					pauseSequence = false;
 					return;
 				}
 			}
