@@ -25,11 +25,10 @@ namespace GalvaNix
         System.Drawing.Image QualarexScreen;
 
         /// <summary>
-        /// The icon path is built from the process working directory, not the executable's folder,
-        /// so starting the program from another directory makes this field initializer throw and
-        /// the form cannot be constructed.
+        /// The icon path is built from the executable's folder, not the process working directory,
+        /// so starting the program from another directory still finds the icon.
         /// </summary>
-        System.Drawing.Icon pin = new System.Drawing.Icon(System.IO.Directory.GetCurrentDirectory() + "\\pictures\\pin.ico");
+        System.Drawing.Icon pin = new System.Drawing.Icon(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "pictures\\pin.ico"));
 
         System.Drawing.Image demoPic;
 

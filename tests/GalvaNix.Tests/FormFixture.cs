@@ -36,7 +36,8 @@ namespace GalvaNix.Tests
             Environment.SetEnvironmentVariable("HOME", Home);
             Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Path.Combine(Home, ".config"));
             Environment.SetEnvironmentVariable("XDG_DATA_HOME", Path.Combine(Home, ".local", "share"));
-            Directory.SetCurrentDirectory(AppDomain.CurrentDomain.BaseDirectory);
+            // Started from another folder than its own, as from a shortcut: it finds its files.
+            Directory.SetCurrentDirectory(Home);
             // As the start command does: the exiftool stand-in on the PATH.
             string stubs = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", "..", "..", "stubs"));
             Environment.SetEnvironmentVariable("PATH", Path.Combine(stubs, "exiftool") + Path.PathSeparator + Environment.GetEnvironmentVariable("PATH"));
