@@ -82,6 +82,9 @@ namespace GalvaNix
 
                 System.Windows.Forms.MessageBox.Show("Cannot start Astrotortilla Server: " + e.Message);
             }
+            finally {
+                listener.Close();
+            }
         }
 
         /// <summary>
@@ -94,7 +97,12 @@ namespace GalvaNix
 
             // Get the socket that handles the client request.
             Socket listener = (Socket)ar.AsyncState;
-            handler = listener.EndAccept(ar);
+            try {
+                handler = listener.EndAccept(ar);
+            }
+            catch (ObjectDisposedException) {
+                return;
+            }
 
             // Create the state object.
             StateObject state = new StateObject();
