@@ -159,7 +159,9 @@ namespace GalvaNix
                                 return "";
                             }
                             encoder.Save(memoryStream);
-                            Bitmap bitmap = new Bitmap(memoryStream);
+                            Bitmap bitmap;
+                            using (Bitmap streamBitmap = new Bitmap(memoryStream))
+                                bitmap = new Bitmap(streamBitmap);
                             // The resolution is forced to 96 dpi so that drawing at pixel sizes
                             // matches the bitmap size. Because it is set just above, the check
                             // below only fails if setting it did not take effect.
@@ -249,7 +251,8 @@ namespace GalvaNix
                                     return null;
                                 }
                                 encoder.Save(memoryStream);
-                                newBitmap = new Bitmap(memoryStream);
+                                using (Bitmap streamBitmap = new Bitmap(memoryStream))
+                                    newBitmap = new Bitmap(streamBitmap);
                                 Decoder = null;
                                 encoder = null;
                                 GC.Collect();
@@ -314,12 +317,12 @@ namespace GalvaNix
                     int newH = (int)(oriH / zoomfactor);
 
                     // Clamps the window at the left and top edges. The right and bottom checks
-                    // compare against half the width or height, not the full size.
+                    // keep the whole window inside the image.
                     int recPosX = posX - newW / 2 < 0 ? 0 : posX - newW / 2;
-                    recPosX = recPosX + newW / 2 > oriW ? oriW - newW : recPosX;
+                    recPosX = recPosX + newW > oriW ? oriW - newW : recPosX;
 
                     int recPosY = posY - newH / 2 < 0 ? 0 : posY - newH / 2;
-                    recPosY = recPosY + newH / 2 > oriH ? oriH - newH : recPosY;
+                    recPosY = recPosY + newH > oriH ? oriH - newH : recPosY;
                     Image newImage;
                     if (showNormal == true)
                         newImage = Helper.HelperClass.CopyBitmap(loadedImage, new Rectangle(recPosX, recPosY, newW, newH));
