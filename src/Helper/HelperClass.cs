@@ -793,7 +793,9 @@ namespace Helper {
                     }
 
                     objBitmapOutput.Save(TmpStream);
-                    img = new Bitmap(TmpStream);
+                    using (Bitmap streamBitmap = new Bitmap(TmpStream)) {
+                        img = new Bitmap(streamBitmap);
+                    }
 
                     BDR = null;
                     objBitmapOutput = null;
