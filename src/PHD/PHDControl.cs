@@ -17,6 +17,7 @@ namespace PHD
 		private GalvaNix.AJTLabel label;
 		private GalvaNix.AJTCheckbox chkbx;
 		private GalvaNix.AJTButton button;
+		private System.Threading.SynchronizationContext uiContext;
 
 		/// <summary>
 		/// Returns true only when the connection completes synchronously; an asynchronous connect
@@ -28,6 +29,7 @@ namespace PHD
 			label = lb;
 			chkbx = chk;
 			button = bt;
+			uiContext = System.Threading.SynchronizationContext.Current;
 
 			// The remote end point is the listener we had set up earlier.
 			mSocketEventArgs = new SocketAsyncEventArgs();
@@ -117,6 +119,7 @@ namespace PHD
 			catch
 			{
 				m_socPHD.Shutdown(SocketShutdown.Both);
+				mSocketEventArgs.DisconnectReuseSocket = true;
 				m_socPHD.DisconnectAsync(mSocketEventArgs);
 			}
 		}
@@ -137,10 +140,18 @@ namespace PHD
 			switch (e.LastOperation)
 			{
 				case SocketAsyncOperation.Connect:
-					ProcessConnect(e); break;
+					RunOnUi(() => ProcessConnect(e)); break;
 				case SocketAsyncOperation.Disconnect:
-					ProcessDisconnect(e); break;
+					RunOnUi(() => ProcessDisconnect(e)); break;
 			}
+		}
+
+		private void RunOnUi(Action action)
+		{
+			if (uiContext != null)
+				uiContext.Send(state => action(), null);
+			else
+				action();
 		}
 
 		/// <summary>
