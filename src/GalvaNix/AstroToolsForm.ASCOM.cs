@@ -107,8 +107,9 @@ namespace GalvaNix
 
         #region Live view menu ActionMenuASCOM
 
-        // The menu opens after a right-button drag on the unzoomed live view (7.cs): posFrom is
-        // where the drag started, posTo where it ended (a plain right click gives posFrom = posTo).
+        // The menu opens after a right-button drag on the unzoomed live view
+        // (AstroToolsForm.CameraControls.cs): posFrom is where the drag started, posTo where it
+        // ended (a plain right click gives posFrom = posTo).
         // The telescope points at the centre of the view.
 
         /// <summary>

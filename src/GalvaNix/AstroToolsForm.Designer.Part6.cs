@@ -4,8 +4,8 @@ namespace GalvaNix
     {
         /// <summary>
         /// The ASCOM tab's telescope and focuser controls (added to tabPage_ASCOM in
-        /// AT1_Form.UI.cs), and tabPage_Informations with its children; the property blocks of
-        /// most of these children are in AstroToolsForm.Designer.PART7.cs.
+        /// AstroToolsForm.Designer.Part5.cs), and tabPage_Informations with its children; the
+        /// property blocks of most of these children are in AstroToolsForm.Designer.Part7.cs.
         /// </summary>
         private void InitializeComponentPart6()
         {

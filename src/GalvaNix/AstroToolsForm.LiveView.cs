@@ -143,7 +143,7 @@ namespace GalvaNix
         }
 
         /// <summary>
-        /// The items are Normal, Measure and None (AstroToolsForm.5.cs).
+        /// The items are Normal, Measure and None (AstroToolsForm.Construction.cs).
         /// </summary>
         private void comboBox_Crosshair_SelectedIndexChanged(object sender, EventArgs e)
         {

@@ -359,7 +359,7 @@ namespace GalvaNix.Tests
                 Assert.Equal(before + moves[i], Lens());
             }
 
-            // Autofocus (its button is hidden, AstroToolsForm.2.cs) drives by "<<" and ">>"
+            // Autofocus (its button is hidden, AstroToolsForm.Designer.Part2.cs) drives by "<<" and ">>"
             // and, after two turns, by "<" and ">".
             app.Call("button_Autofocus_Click", null, EventArgs.Empty);
             Assert.True(app.WaitFor(() => Math.Abs(Lens() - start) == 2, 15));

@@ -77,7 +77,7 @@ namespace GalvaNix.Tests
 
         /// <summary>
         /// Shoots and handles the announced picture as the sequence's photo handler does
-        /// (AstroToolsForm.8.cs): download into the folder, then rename after the sequence's parts.
+        /// (AstroToolsForm.CameraEvents.cs): download into the folder, then rename after the sequence's parts.
         /// </summary>
         string ShootAndDownload(Action shoot, string objectName, string tv, string type)
         {
