@@ -699,9 +699,9 @@ namespace GalvaNix
                         {
                             System.Windows.Forms.MessageBox.Show(exc2.ToString());
                         }
-                        // ModeValue 4 or TvValue 0x0c is treated as a bulb exposure, which is held
+                        // The bulb mode or the bulb Tv is treated as a bulb exposure, which is held
                         // open until the button is pressed again.
-                        if (ModeValue == 4 || TvValue == 0x0c)     //M or Bulb-Modus
+                        if (ModeValue == AEMODE_BULB || TvValue == (uint)EDSDKDefs.TvDefs.Tv_Bulb)     //M or Bulb-Modus
                         {
 
                             debugLogger.Write("Start bulb exposure");
