@@ -941,7 +941,7 @@ namespace GalvaNix
             // none. A value not defined in the enum has no field, so GetField returns null here.
             var field = val.GetType().GetField(val.ToString());
             if (field == null)
-            { return val.ToString(); }
+                return val.ToString();
             var attributeArray =
                 (System.ComponentModel.DescriptionAttribute[])field.GetCustomAttributes(typeof(System.ComponentModel.DescriptionAttribute), false);
 

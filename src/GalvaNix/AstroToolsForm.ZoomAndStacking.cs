@@ -197,8 +197,7 @@ namespace GalvaNix
                 // While the buffer fills, the count is raised to include the slot just written.
                 if (writeIndex >= numberOfImages)
                 {
-                    numberOfImages = writeIndex;
-                    numberOfImages++;
+                    numberOfImages = writeIndex + 1;
                 }
                 if (numberOfImages > 0)
                 {
