@@ -120,7 +120,7 @@ namespace GalvaNix
             this.button_ditherTest.TabIndex = 100;
             this.button_ditherTest.Text = "Test";
             this.button_ditherTest.UseVisualStyleBackColor = false;
-            this.button_ditherTest.Click += new System.EventHandler(this.ajtButton1_Click);
+            this.button_ditherTest.Click += new System.EventHandler(this.button_ditherTest_Click);
             // 
             // label_PHDStatus
             // 

@@ -342,7 +342,7 @@ namespace GalvaNix {
             Settings.Default.Save();
         }
 
-        private void ajtButton1_Click(object sender, EventArgs e) {
+        private void button_ditherTest_Click(object sender, EventArgs e) {
             try {
                 phdControl.phdDither();
             } catch (Exception) {
