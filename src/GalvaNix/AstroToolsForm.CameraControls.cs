@@ -717,15 +717,7 @@ namespace GalvaNix
                             {
                                  debugLogger.Write("Mirror Lock enabled. Starting mirror lock");   
                                 debugLogger.Write("Starting mirror lock");
-                                if (serialParallelMode == 1)
-                                    Cam.BulbStart350DSerial((String)comboBox_COM.SelectedItem);
-                                else
-                                    Cam.BulbStart350DParallel((String)comboBox_ParPort.SelectedItem, comboBox_ParPin.SelectedIndex);
-                                System.Threading.Thread.Sleep(100);
-                                if (serialParallelMode == 1)
-                                    Cam.BulbStop350DSerial();
-                                else
-                                    Cam.BulbStop350DParallel();
+                                PulseMirrorLock();
                                 System.Threading.Thread.Sleep(3000);
                             }
 

@@ -266,15 +266,7 @@ namespace GalvaNix
 								{
 									debugLogger.Write("Mirror Lock enabled. Starting mirror lock");
 									debugLogger.Write("Starting mirror lock");
-									if (serialParallelMode == 1)
-										Cam.BulbStart350DSerial((String) this.comboBox_COM.SelectedItem);
-									else
-										Cam.BulbStart350DParallel((String)this.comboBox_ParPort.SelectedItem, comboBox_ParPin.SelectedIndex);
-									Thread.Sleep(100);
-									if (serialParallelMode == 1)
-										Cam.BulbStop350DSerial(); // there is no extra mirror lock mode for serial, this is true for parallel but not for Serial
-									else
-										Cam.BulbStop350DParallel();
+									PulseMirrorLock();
 									if (seqActualEntry.Type.Equals("Light"))
 									{
 										string labelString = "Mirror Lock active";
@@ -770,16 +762,7 @@ namespace GalvaNix
 								debugLogger.Write("Mirror Lock enabled. Starting mirror lock");
 								debugLogger.Write("Starting mirror lock");
 
-								if (serialParallelMode == 1)
-									Cam.BulbStart350DSerial((String) this.comboBox_COM.SelectedItem);
-								else
-									Cam.BulbStart350DParallel((String)this.comboBox_ParPort.SelectedItem, comboBox_ParPin.SelectedIndex);
-								// if sleeptime shorter, it won't work with a small spring/motor
-								Thread.Sleep(100);
-								if (serialParallelMode == 1)
-									Cam.BulbStop350DSerial(); // there is no extra mirror lock mode for serial, this is true for parallel but not for Serial
-								else
-									Cam.BulbStop350DParallel();
+								PulseMirrorLock();
 								if (seqActualEntry.Type.Equals("Light"))
 								{
 									string labelString = "Mirror Lock active";

@@ -263,6 +263,24 @@ namespace GalvaNix
         }
 
         /// <summary>
+        /// Mirror lock through the 300D/350D bulb cable: a short 100 ms press on the serial or
+        /// parallel cable raises the mirror.
+        /// </summary>
+        private void PulseMirrorLock()
+        {
+            if (serialParallelMode == 1)
+                Cam.BulbStart350DSerial((String)comboBox_COM.SelectedItem);
+            else
+                Cam.BulbStart350DParallel((String)comboBox_ParPort.SelectedItem, comboBox_ParPin.SelectedIndex);
+            // if sleeptime shorter, it won't work with a small spring/motor
+            System.Threading.Thread.Sleep(100);
+            if (serialParallelMode == 1)
+                Cam.BulbStop350DSerial(); // there is no extra mirror lock mode for serial, this is true for parallel but not for Serial
+            else
+                Cam.BulbStop350DParallel();
+        }
+
+        /// <summary>
         /// Starts the Bulb shooting.
         /// </summary>
         private void start_bulb_SIS()
