@@ -265,12 +265,8 @@ namespace GalvaNix
                 // writeIndex is advanced only after a successful copy; if an exception is thrown,
                 // the slot was replaced but the index and count stay as they were.
                 writeIndex++;
-                // numberOfImages grows with writeIndex until the buffer is full and is then capped
-                // at stackCount, so it counts the filled slots, not the total frames seen.
-                if(writeIndex > numberOfImages)
-                {
-                    numberOfImages = writeIndex;
-                }
+                // numberOfImages, raised above while the buffer fills, is capped at stackCount, so
+                // it counts the filled slots, not the total frames seen.
                 if (numberOfImages > stackCount)
                 {
                     numberOfImages = stackCount;
