@@ -10,9 +10,9 @@ namespace GalvaNix
     /// The object search window of the Image tab: finds objects of the loaded catalog by name in
     /// the chosen catalog, and hands the chosen one to the form (setSearchObject), which puts it
     /// into the Image tab's object name and target coordinates. The form creates it once and shows
-    /// it again and again, so closing it only hides it. The colour scheme (AstroToolsForm.TabsAndColors.cs)
-    /// reaches groupBox_Catalog, its radio buttons and listBox_SO_Results by name: the names and
-    /// the parents must stay.
+    /// it again and again, so closing it only hides it. The colour scheme
+    /// (AstroToolsForm.TabsAndColors.cs) reaches groupBox_Catalog, its radio buttons and
+    /// listBox_SO_Results by name: the names and the parents must stay.
     /// </summary>
     public class SearchForm : Form
     {
