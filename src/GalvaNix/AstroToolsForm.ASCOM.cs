@@ -115,7 +115,8 @@ namespace GalvaNix
         /// <summary>
         /// Sky position of a live-view point, with ascomInfos at the centre of the view. False,
         /// with a message, while the field of view has no resolution (focal length and camera on
-        /// the Informations tab): the position would not be a number, and the mount is left alone.
+        /// the Informations tab): the position is then not computed (its pixel distances would not
+        /// be numbers), and the mount is left alone.
         /// </summary>
         private bool getLiveViewCoordinates(out double ra, out double dec, Point point)
         {
@@ -123,14 +124,17 @@ namespace GalvaNix
             double deltaRaSeconds;
             double deltaDecSeconds;
 
+            ra = dec = 0;
+            if (CamFOV.ResolutionPerPixelDouble == 0)
+            {
+                MessageBox.Show("FoV is not defined: set the focal length and the camera on the Informations tab");
+                showCorrector = false;
+                return false;
+            }
             getCoordinates(out ra, out dec, out alpha, out deltaRaSeconds, out deltaDecSeconds,
                            new Point(pictureBox_LiveView.Width / 2, pictureBox_LiveView.Height / 2), point,
                            crossHairRotateAngle, ascomInfos, (double)coordinateSystem.width / (double)pictureBox_LiveView.Width, CamFOV.ResolutionPerPixelDouble);
-            if (CamFOV.ResolutionPerPixelDouble != 0)
-                return true;
-            MessageBox.Show("FoV is not defined: set the focal length and the camera on the Informations tab");
-            showCorrector = false;
-            return false;
+            return true;
         }
 
         /// <summary>
