@@ -95,11 +95,9 @@ namespace GalvaNix
 				decCos = posTo.dec * Math.PI / 180;
 
 				double x1, x2;
-				x1 = Math.Sqrt(yDifferenceSeconds * yDifferenceSeconds + xDifferenceSeconds * xDifferenceSeconds);
-
-				// The pixel distance is divided by cos(dec) of the target position, with dec
-				// converted from degrees to radians just above.
-				result = (double)((result / Math.Cos(decCos)));
+				// The RA offset is shortened by cos(dec) of the target position, with dec converted
+				// from degrees to radians just above; the Dec offset is not.
+				x1 = Math.Sqrt(yDifferenceSeconds * yDifferenceSeconds + xDifferenceSeconds * Math.Cos(decCos) * xDifferenceSeconds * Math.Cos(decCos));
 				x2 = (double)(x1 / result);
 
 				// A zero sky offset between the two positions would divide by zero, so the focal

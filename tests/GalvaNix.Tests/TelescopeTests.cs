@@ -373,14 +373,14 @@ namespace GalvaNix.Tests
             Assert.InRange(decOffset, decSeconds - 25, decSeconds + 25);
         }
 
-        void CalculateRotationAngle(out double angle, out int focalLength, Point from, Point to, double raFrom, double raTo, double dec, bool zoomed, int zoomFactor)
+        void CalculateRotationAngle(out double angle, out int focalLength, Point from, Point to, double raFrom, double raTo, double dec, bool zoomed, int zoomFactor, double decMove = 0)
         {
             var first = new AscomInfos();
             first.rightasc = raFrom;
             first.dec = dec;
             var second = new AscomInfos();
             second.rightasc = raTo;
-            second.dec = dec;
+            second.dec = dec + decMove;
             object[] args = { 0.0, 0, from, to, 1.0, first, second, 4.3, zoomed, zoomFactor };
             typeof(AstroToolsForm).GetMethod("CalculateRotationAngle", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(app.Form, args);
             angle = (double)args[0];
@@ -410,6 +410,9 @@ namespace GalvaNix.Tests
             Assert.Equal(886, focalLength);
             // At Dec 60 the same RA is half as many pixels.
             CalculateRotationAngle(out angle, out focalLength, new Point(0, 0), new Point(3375, 0), 6.0, 6.125, 60, false, 0);
+            Assert.Equal(886, focalLength);
+            // At Dec 60 a move of 15' in Dec alone (900") is as many pixels: Dec is not shortened.
+            CalculateRotationAngle(out angle, out focalLength, new Point(0, 0), new Point(0, 900), 6.0, 6.0, 60, false, 0, 0.25);
             Assert.Equal(886, focalLength);
             // Zoomed 5 times, five screen pixels are one pixel.
             CalculateRotationAngle(out angle, out focalLength, new Point(0, 0), new Point(33750, 0), 6.0, 6.125, 0, true, 5);
