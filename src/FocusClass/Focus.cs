@@ -525,11 +525,12 @@ namespace FocusClass
             if (maxBright > maxBrightValue)
                 maxBrightValue = maxBright;
 
-            // Using <= lets an equal radius count as reaching the best.
-            if (rightCol <= minRadiusXValue)
+            // Using <= lets an equal radius count as reaching the best. A frame whose peak is at or
+            // below 0.1 has no star and radii of 0, which are no best.
+            if (rightCol <= minRadiusXValue && maxBright > 0.1F)
                 minRadiusXValue = rightCol;
 
-            if (topRow <= minRadiusYValue)
+            if (topRow <= minRadiusYValue && maxBright > 0.1F)
                 minRadiusYValue = topRow;
 
             minRadiusValue = (minRadiusXValue + minRadiusYValue) / 2;
@@ -592,7 +593,7 @@ namespace FocusClass
 
                             for (int n = -smoothfactor; n < smoothfactor; n++)
                             {
-                                if (((h + n) >= 0) && ((h + n) < originalMap.Width))
+                                if (((h + n) >= 0) && ((h + n) < originalMap.Height))
                                 {
                                     sum += colArray[h + n];
                                     counter++;
@@ -784,7 +785,7 @@ namespace FocusClass
                                 if (diffY == 0)
                                     frequency = 4500;
                                 else
-                                    frequency = diffX * FREQSTEP < 1500 ? (int)(DEFAULTFREQ - diffX * FREQSTEP) : 1500;
+                                    frequency = diffY * FREQSTEP < 1500 ? (int)(DEFAULTFREQ - diffY * FREQSTEP) : 1500;
                             }
                             if (colorEnabled == true)
                             {
@@ -792,7 +793,7 @@ namespace FocusClass
                                     colorIndicator = System.Drawing.Color.FromArgb(0, 0, 255);
                                 else
                                 {
-                                    colorIndicator = System.Drawing.Color.FromArgb((int)(diffX * COLORSTEP) <= 255 ? (int)(diffX * COLORSTEP) : 255, 0, 0);
+                                    colorIndicator = System.Drawing.Color.FromArgb((int)(diffY * COLORSTEP) <= 255 ? (int)(diffY * COLORSTEP) : 255, 0, 0);
                                 }
                             }
                         }
@@ -1072,10 +1073,10 @@ namespace FocusClass
             if (maxBright > maxBrightValue)
                 maxBrightValue = maxBright;
 
-            if (rightCol <= minRadiusXValue)
+            if (rightCol <= minRadiusXValue && maxBright > 0.1F)
                 minRadiusXValue = rightCol;
 
-            if (topRow <= minRadiusYValue)
+            if (topRow <= minRadiusYValue && maxBright > 0.1F)
                 minRadiusYValue = topRow;
 
             minRadiusValue = (minRadiusXValue + minRadiusYValue) / 2;
@@ -1171,7 +1172,7 @@ namespace FocusClass
 
                 for (int n = -smoothfactor; n < smoothfactor; n++)
                 {
-                    if (((h + n) >= 0) && ((h + n) < orignalMap.Width))
+                    if (((h + n) >= 0) && ((h + n) < orignalMap.Height))
                     {
                         sum += rowArray[h + n];
                         counter++;

@@ -99,14 +99,15 @@ namespace GalvaNix.Tests
             Assert.Equal(180.0, HelperClass.getAngle(new Point(10, 10), new Point(10, 20)), 6);
         }
 
-        static Bitmap DrawStar(double sigma)
+        static Bitmap DrawStar(double sigma, double sigmaY = 0)
         {
             var bmp = new Bitmap(64, 64);
+            sigmaY = sigmaY == 0 ? sigma : sigmaY;
             for (int y = 0; y < 64; y++)
                 for (int x = 0; x < 64; x++)
                 {
-                    double r2 = (x - 30) * (x - 30) + (y - 34) * (y - 34);
-                    int v = (int)(10 + 240 * Math.Exp(-r2 / (2 * sigma * sigma)));
+                    double e = (x - 30) * (x - 30) / (2 * sigma * sigma) + (y - 34) * (y - 34) / (2 * sigmaY * sigmaY);
+                    int v = (int)(10 + 240 * Math.Exp(-e));
                     bmp.SetPixel(x, y, Color.FromArgb(v, v, v));
                 }
             return bmp;
@@ -137,6 +138,29 @@ namespace GalvaNix.Tests
             Assert.InRange(sharp, 1.5, 4.0);
             Assert.InRange(blurred, 5.5, 9.0);
             Assert.False(MeasureRadius(0.01, out foundSharp) > sharp);
+        }
+
+        [Fact]
+        public void FocusKeepsItsBestThroughADarkFrameAndFollowsTheTurnedAxis()
+        {
+            var focus = new FocusClass.Focus();
+            Bitmap screen = new Bitmap(64, 64);
+            bool reset = false, found = false;
+            double focusValue = 0, height = 0;
+            Action<Bitmap, int> frame = (star, turn) => focus.Draw_Focus(star, new Bitmap(star), turn, 0, AJTDefs.FocusColorEnum.RGB, 1f, true, false, 10, ref screen,
+                (int)AJTDefs.FocusDisplayMode.LargeColor, 1.0, ref reset, ref focusValue, ref height, 2.0, Color.Red, true, ref found, 1);
+            // A frame without a star measures nothing: the best radius stays the star's.
+            frame(new Bitmap(64, 64), 0);
+            frame(DrawStar(2.0), 0);
+            Assert.InRange(focus.minRadiusXValue, 1.5, 4.0);
+            var lines = new FocusClass.Focus();
+            lines.Draw_Focus_RGB_lines(new Bitmap(64, 64), new Bitmap(64, 64), 0, 0, AJTDefs.FocusColorEnum.RGB, 1f, true, false, 10, ref screen, 0, 1.0, ref reset, ref focusValue, ref height, 2.0, Color.Red, true, ref found, 1);
+            Assert.Equal(100, lines.minRadiusXValue);
+
+            // Turned by 90°, a star that grows along the screen's height turns the colour screen red.
+            frame(DrawStar(2.0), 1);
+            frame(DrawStar(6.0, 2.0), 1);
+            Assert.InRange(screen.GetPixel(32, 32).R, 100, 255);
         }
     }
 }
