@@ -128,8 +128,12 @@ namespace GalvaNix
 							position++;
 					}
 				}
-			} while (autofocusingRunning);
+			} while (autofocusingRunning && autoFocus == Thread.CurrentThread);
 
+			// A run that was stopped and followed by a new one leaves the flag, the button and
+			// the averaging to the new run.
+			if (autoFocus != Thread.CurrentThread)
+				return;
 			stackExposures = (uint)numericUpDown_Exposure.Value;
 			stackLVAverage = temp_stackLVAverage;
 

@@ -363,6 +363,12 @@ namespace GalvaNix.Tests
             // and, after two turns, by "<" and ">".
             app.Call("button_Autofocus_Click", null, EventArgs.Empty);
             Assert.True(app.WaitFor(() => Math.Abs(Lens() - start) == 2, 15));
+            // Stopped and started again within its 2 s wait: the old run ends, the new one goes on.
+            Thread first = Get<Thread>("autoFocus");
+            app.Call("button_Autofocus_Click", null, EventArgs.Empty);
+            app.Call("button_Autofocus_Click", null, EventArgs.Empty);
+            Assert.True(first.Join(5000));
+            Assert.True(app.Field<bool>("autofocusingRunning") && Get<Thread>("autoFocus").IsAlive);
             app.Call("button_Autofocus_Click", null, EventArgs.Empty);
             Assert.True(Get<Thread>("autoFocus").Join(5000));
         }
