@@ -339,8 +339,8 @@ namespace GalvaNix
 
         /// <summary>
         /// Writes the annotated copy, not the plain image. An existing path is overwritten without
-        /// asking. A name with any other extension writes nothing but is still returned. Returns
-        /// null when the dialog is cancelled.
+        /// asking. A name with any other extension writes nothing and throws. Returns null when
+        /// the dialog is cancelled.
         /// </summary>
         public String saveImage(string photo, String lastPath) {
             try {
@@ -366,6 +366,8 @@ namespace GalvaNix
                     loadedImageCommented.Save(fileName, ImageFormat.Png);
                 else if (fileNamePath.Extension == ".TIF" || fileNamePath.Extension == ".tif")
                     loadedImageCommented.Save(fileName, ImageFormat.Tiff);
+                else
+                    throw new NotSupportedException(fileName + " is not saved: the picture is saved as .tif, .jpg or .png.");
                 return fileName;
             }
             catch (Exception ex) {

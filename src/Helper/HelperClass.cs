@@ -814,7 +814,7 @@ namespace Helper {
 
         /// <summary>
         /// With an empty path a dialog asks for a file. An extension other than jpg, png or tif
-        /// writes nothing but still returns true.
+        /// writes nothing and returns false.
         /// </summary>
         public static bool saveImage(String photo, Image img) {
             System.Windows.Forms.SaveFileDialog s = new System.Windows.Forms.SaveFileDialog();
@@ -835,6 +835,8 @@ namespace Helper {
                         
                         } else if (saveFileInfo.Extension == ".TIF" || saveFileInfo.Extension == ".tif") {
                             img.Save(s.FileName, ImageFormat.Tiff);
+                        } else {
+                            return false;
                         }
                         return true;
                     } else {
@@ -847,6 +849,8 @@ namespace Helper {
                         img.Save(photo, ImageFormat.Png);
                     } else if (Path.GetExtension(photo) == ".TIF" || Path.GetExtension(photo) == ".tif") {
                         img.Save(photo, ImageFormat.Tiff);
+                    } else {
+                        return false;
                     }
                     return true;
                 }
