@@ -97,7 +97,8 @@ namespace GalvaNix
 				double x1, x2;
 				// The RA offset is shortened by cos(dec) of the target position, with dec converted
 				// from degrees to radians just above; the Dec offset is not.
-				x1 = Math.Sqrt(yDifferenceSeconds * yDifferenceSeconds + xDifferenceSeconds * Math.Cos(decCos) * xDifferenceSeconds * Math.Cos(decCos));
+				xDifferenceSeconds *= Math.Cos(decCos);
+				x1 = Math.Sqrt(yDifferenceSeconds * yDifferenceSeconds + xDifferenceSeconds * xDifferenceSeconds);
 				x2 = (double)(x1 / result);
 
 				// A zero sky offset between the two positions would divide by zero, so the focal
